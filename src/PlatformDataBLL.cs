@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Xml.Serialization;
 using System.Resources;
-using ZalneRia.DBUtility;
 
 namespace ZalneRia
 {

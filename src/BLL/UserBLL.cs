@@ -19,7 +19,7 @@ namespace ZalneRia.BLL
         {
             try
             {
-                string strPara = "un=" + FormLogin.userLogin.UserLogin + "&pass=" + FormLogin.userLogin.UserPass + "&sf=1";
+                string strPara = "un=" + uid + "&pass=" + pwd + "&sf=1";
 
                 WebClient wc = new WebClient();
                 wc.Credentials = CredentialCache.DefaultCredentials;
