@@ -25,8 +25,8 @@ namespace ZalneRia
             this.lblText.Text = text;
             this.lblText.TextAlign = ContentAlignment.MiddleCenter;
 
-            SetButton(this.lblOK, "lblOK", okText, DialogResult.OK);
-            SetButton(this.lblNo, "lblNo", cancelText, DialogResult.Cancel);
+            SetButton(this, this.lblOK, "lblOK", okText, DialogResult.OK, "delBtn2", "delBtn_on2");
+            SetButton(this, this.lblNo, "lblNo", cancelText, DialogResult.Cancel, "delBtn2", "delBtn_on2");
             this.lblOK.Location = new Point(cancelText == "" ? 145 : 95, 125);
             this.lblNo.Location = new Point(195, 125);
             this.lblNo.Visible = cancelText != "";
@@ -44,21 +44,24 @@ namespace ZalneRia
             this.Text = "提示";
         }
 
-        private void SetButton(Label lbl, string name, string text, DialogResult result)
+        /// <summary>
+        /// 文字按钮：单击后窗体返回result
+        /// </summary>
+        internal static void SetButton(Form form, Label lbl, string name, string text, DialogResult result, string image, string imageOn)
         {
             lbl.AutoSize = true;
             lbl.Cursor = Cursors.Hand;
             lbl.ForeColor = Color.FromArgb(231, 255, 237);
-            lbl.Image = PlatformDataBLL.GetImageByName("delBtn2");
+            lbl.Image = PlatformDataBLL.GetImageByName(image);
             lbl.Name = name;
             lbl.Padding = new Padding(12, 5, 12, 5);
             lbl.Text = text;
-            lbl.MouseEnter += delegate { lbl.Image = PlatformDataBLL.GetImageByName("delBtn_on2"); };
-            lbl.MouseLeave += delegate { lbl.Image = PlatformDataBLL.GetImageByName("delBtn2"); };
+            lbl.MouseEnter += delegate { lbl.Image = PlatformDataBLL.GetImageByName(imageOn); };
+            lbl.MouseLeave += delegate { lbl.Image = PlatformDataBLL.GetImageByName(image); };
             lbl.Click += delegate
             {
-                this.DialogResult = result;
-                this.Close();
+                form.DialogResult = result;
+                form.Close();
             };
         }
     }
