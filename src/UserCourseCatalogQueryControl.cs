@@ -38,7 +38,7 @@ namespace ZalneRia
                 }
                 pbCourse.Size = new Size(171,202);
                 pbCourse.Location = new Point(10, 20);
-                pbCourse.BackgroundImage = ZalneRia.BLL.PlatformDataBLL.GetImageByName(model.CourseImage.Substring(0,4));
+                pbCourse.BackgroundImage = PlatformDataBLL.GetImageByName(model.CourseImage.Substring(0,4));
                 // The second version row is hidden below, so the price panel moves up into its
                 // slot at y 98.
                 this.panelCourse.Location = new Point(210, 98);
@@ -59,7 +59,7 @@ namespace ZalneRia
             this.lblCourseTypeName.Text = this.model.CourseVersion;
             this.lblCourseITypeName.Text = this.model.CourseIVersion;
             this.lblCourseName.Text = this.model.CourseName;
-            this.pbCourse.BackgroundImage = ZalneRia.BLL.PlatformDataBLL.GetImageByName(this.model.CourseImage);
+            this.pbCourse.BackgroundImage = PlatformDataBLL.GetImageByName(this.model.CourseImage);
             string html = Application.StartupPath + "/html/" + this.model.CourseID + ".html";
             this.webCourse.Navigate(html);
         }

@@ -17,7 +17,19 @@ namespace ZalneRia.Tests
     {
         public static T Find<T>(Control parent, string name) where T : Control
         {
-            return (T)parent.Controls.Find(name, true).First();
+            return parent.Controls.Find(name, true).OfType<T>().First();
+        }
+
+        public static IEnumerable<Control> All(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (Control d in All(c))
+                {
+                    yield return d;
+                }
+            }
         }
 
         /// <summary>A left click: raises Click and MouseClick, as a real click does.</summary>

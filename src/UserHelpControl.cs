@@ -1,0 +1,77 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace ZalneRia
+{
+    /// <summary>
+    /// 帮助中心：左侧栏目，右侧显示栏目页面 html\help\n.html
+    /// </summary>
+    public class UserHelpControl : UserControl
+    {
+        //当前栏目 1操作指南 2常见问题 3系统要求 4课程制作
+        public static int SelectTab = 1;
+        private static readonly string[] menuNames = { "pbOperating", "pbQuestion", "pbSystemMake", "pbCourseMake" };
+        private Panel panelLeft = new Panel();
+        private WebBrowser wbHelp = new WebBrowser();
+
+        public UserHelpControl(int width, int height, int tab)
+        {
+            this.Size = new Size(width, height);
+            this.BackgroundImage = PlatformDataBLL.GetImageByName("helpBg");
+            this.panelLeft.BackColor = Color.Transparent;
+            this.panelLeft.Dock = DockStyle.Left;
+            this.panelLeft.Width = 130;
+            for (int i = 0; i < menuNames.Length; i++)
+            {
+                PictureBox pb = new PictureBox();
+                pb.BackColor = Color.Transparent;
+                pb.Cursor = Cursors.Hand;
+                pb.Location = new Point(5, 20 + i * 40);
+                pb.Name = menuNames[i];
+                pb.Size = new Size(120, 35);
+                pb.Tag = i + 1;
+                pb.MouseEnter += new EventHandler(pbMenu_MouseEnter);
+                pb.MouseLeave += new EventHandler(pbMenu_MouseLeave);
+                pb.MouseClick += new MouseEventHandler(pbMenu_MouseClick);
+                this.panelLeft.Controls.Add(pb);
+            }
+            this.wbHelp.Dock = DockStyle.Fill;
+            this.wbHelp.Name = "wbHelp";
+            this.Controls.Add(this.wbHelp);
+            this.Controls.Add(this.panelLeft);
+            this.Name = "UserHelpControl";
+            ShowHelp(tab);
+        }
+
+        private void ShowHelp(int tab)
+        {
+            SelectTab = tab;
+            foreach (PictureBox pb in this.panelLeft.Controls)
+            {
+                pb.BackgroundImage = PlatformDataBLL.GetImageByName((int)pb.Tag == SelectTab ? pb.Name + "Enter" : pb.Name);
+            }
+            this.wbHelp.Navigate(Application.StartupPath + "\\html\\help\\" + SelectTab + ".html");
+        }
+
+        private void pbMenu_MouseEnter(object sender, EventArgs e)
+        {
+            PictureBox pb = (PictureBox)sender;
+            pb.BackgroundImage = PlatformDataBLL.GetImageByName(pb.Name + "Enter");
+        }
+
+        private void pbMenu_MouseLeave(object sender, EventArgs e)
+        {
+            PictureBox pb = (PictureBox)sender;
+            pb.BackgroundImage = PlatformDataBLL.GetImageByName((int)pb.Tag == SelectTab ? pb.Name + "Enter" : pb.Name);
+        }
+
+        private void pbMenu_MouseClick(object sender, MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Left)
+            {
+                ShowHelp((int)((PictureBox)sender).Tag);
+            }
+        }
+    }
+}
