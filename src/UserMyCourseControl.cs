@@ -420,6 +420,21 @@ namespace ZalneRia
                     lblCancel.MouseLeave += new EventHandler(lblCancel_MouseLeave);
                     lblCancel.MouseClick += new MouseEventHandler(lblCancel_Click);
 
+                    // "在线学习"
+                    Label lblActivation = new Label();
+                    lblActivation.Name = xmlCourseList2[i].CourseID;
+                    lblActivation.Size = new Size(80, 26);
+                    lblActivation.Location = new Point(350, 180);
+                    lblActivation.Image = Properties.Resources.delBtn;
+                    lblActivation.Padding = new Padding(12, 7, 12, 7);
+                    lblActivation.Cursor = Cursors.Hand;
+                    lblActivation.ForeColor = Color.FromArgb(231, 255, 236);
+                    lblActivation.Text = "在线学习";
+                    lblActivation.MouseEnter += new EventHandler(lblActivation_MouseEnter);
+                    lblActivation.MouseLeave += new EventHandler(lblActivation_MouseLeave);
+                    lblActivation.MouseClick += new MouseEventHandler(lblActivation_Click);
+                    panelSel.Controls.Add(lblActivation);
+
                     // This runs after the fields were filled, so it overwrites those labels for
                     // IDs starting with "6".
                     if (xmlCourseList2[i].CourseID.Substring(0, 1) == "6")
