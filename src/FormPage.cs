@@ -1532,7 +1532,11 @@ namespace ZalneRia
 
             formTop.bLogin = true;
             formBottom.bCD = true;
-            System.Windows.Forms.Application.Exit();
+            //Application.Exit 自己关闭窗体时不再调用（Mono 下会无限递归）
+            if (e.CloseReason != CloseReason.ApplicationExitCall)
+            {
+                System.Windows.Forms.Application.Exit();
+            }
         }
         private void FormPage_FormClosed(object sender, FormClosedEventArgs e)
         {

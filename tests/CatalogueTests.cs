@@ -1,6 +1,5 @@
 using System.IO;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -65,12 +64,6 @@ namespace ZalneRia.Tests
             }
         }
 
-        private static string[] Browsed()
-        {
-            Thread.Sleep(1000);
-            return File.ReadAllLines(System.Environment.GetEnvironmentVariable("ZALNERIA_LOG"));
-        }
-
         [Fact]
         public void BuyAndTryLinksOpenTheBrowser()
         {
@@ -79,8 +72,8 @@ namespace ZalneRia.Tests
                 Ui.Click(Ui.Find<PictureBox>(form, "pbCourseUrl"));
                 Ui.Click(Ui.Find<PictureBox>(form, "pbCourseTest"));
             }
-            Assert.Contains("xdg-open http://www.platform.example/shop/2201a.html", Browsed());
-            Assert.Contains("xdg-open http://www.platform.example/online/test/2201a.html", Browsed());
+            AssertLogged("xdg-open http://www.platform.example/shop/2201a.html");
+            AssertLogged("xdg-open http://www.platform.example/online/test/2201a.html");
         }
 
         [Fact]

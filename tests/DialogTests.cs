@@ -41,12 +41,6 @@ namespace ZalneRia.Tests
             }
         }
 
-        private static void ServeVersion(string version)
-        {
-            File.WriteAllText(Path.Combine(System.Environment.GetEnvironmentVariable("ZALNERIA_WEB"), "pt.platform.example/upload/xc/ZenretroUpgrade.xml"),
-                "<PTVersion VersionName=\"" + version + "\"/>");
-        }
-
         [Fact]
         public void UpgradeOffersOnlyANewerVersion()
         {
@@ -70,8 +64,7 @@ namespace ZalneRia.Tests
                     form.Show();
                     Ui.Click(Ui.Find<PictureBox>(form, "pbDownload"));
                 }
-                System.Threading.Thread.Sleep(2000);
-                Assert.Contains("ZalneRiaUpgrade.exe", File.ReadAllLines(System.Environment.GetEnvironmentVariable("ZALNERIA_LOG")));
+                AssertLogged("ZalneRiaUpgrade.exe");
             });
         }
 

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using MySql.Data.MySqlClient;
 using ZalneRia.Model;
 
@@ -61,28 +62,68 @@ namespace ZalneRia.Tests
         /// <summary>Keeps the window responsive until done holds, at most 20 seconds.</summary>
         protected static void WaitFor(Func<bool> done)
         {
-            DateTime end = DateTime.Now.AddSeconds(20);
-            while (!done() && DateTime.Now < end)
+            Pump(20, done);
+            Xunit.Assert.True(done(), "timed out");
+        }
+
+        /// <summary>Keeps the windows responsive for some seconds, or until done holds.</summary>
+        protected static void Pump(int seconds, Func<bool> done = null)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while ((done == null || !done()) && DateTime.Now < end)
             {
                 System.Windows.Forms.Application.DoEvents();
                 System.Threading.Thread.Sleep(50);
             }
             System.Windows.Forms.Application.DoEvents();
-            Xunit.Assert.True(done(), "timed out");
         }
 
+        /// <summary>Installs the courses one minute apart, in the order given.</summary>
         protected static void Install(params string[] ids)
         {
-            foreach (string id in ids)
+            for (int i = 0; i < ids.Length; i++)
             {
                 CourseModel model = new CourseModel();
-                model.CourseID = id;
+                model.CourseID = ids[i];
                 model.CourseType = "true";
-                model.CourseTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+                model.CourseTime = DateTime.Now.AddMinutes(i - ids.Length).ToString("yyyy-MM-dd HH:mm:ss");
                 model.CoursePlay = "";
                 BLL.CourseBLL.UpdateCourseType(model, 0);
-                System.Threading.Thread.Sleep(1000);
             }
+        }
+
+        /// <summary>Changes one node of the Platform document, as FormSetUp does.</summary>
+        protected static void SetSetting(string xpath, string value)
+        {
+            System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
+            doc.LoadXml(SqlHelper.GetXml());
+            System.Xml.XmlNode node = doc.SelectSingleNode(xpath);
+            if (node is System.Xml.XmlAttribute)
+            {
+                node.Value = value;
+            }
+            else
+            {
+                node.InnerXml = value;
+            }
+            SqlHelper.SetXml(doc.OuterXml);
+        }
+
+        protected static void ServeVersion(string version)
+        {
+            File.WriteAllText(Path.Combine(Environment.GetEnvironmentVariable("ZALNERIA_WEB"), "pt.platform.example/upload/xc/ZenretroUpgrade.xml"),
+                "<PTVersion VersionName=\"" + version + "\"/>");
+        }
+
+        /// <summary>Waits up to 10 seconds for the stand-ins' log to hold line.</summary>
+        protected static void AssertLogged(string line)
+        {
+            string log = Environment.GetEnvironmentVariable("ZALNERIA_LOG");
+            for (int i = 0; i < 100 && !File.ReadAllLines(log).Contains(line); i++)
+            {
+                System.Threading.Thread.Sleep(100);
+            }
+            Xunit.Assert.Contains(line, File.ReadAllLines(log));
         }
 
         protected static int Sql(string sql, params object[] values)

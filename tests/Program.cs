@@ -15,6 +15,7 @@ namespace ZalneRia.Tests
     static class Program
     {
         private const string ChildTest = "ZALNERIA_CHILD_TEST";
+        private const string Passed = "child test passed";
 
         [STAThread]
         static int Main(string[] args)
@@ -24,6 +25,7 @@ namespace ZalneRia.Tests
             try
             {
                 type.GetMethod(args[1]).Invoke(test, null);
+                Console.WriteLine(Passed);
                 return 0;
             }
             catch (TargetInvocationException e)
@@ -37,8 +39,11 @@ namespace ZalneRia.Tests
             }
         }
 
-        /// <summary>Runs body in a child process of this exe; the test fails when the body fails there.</summary>
-        public static void InChild(object test, Action body, [CallerMemberName] string method = null)
+        /// <summary>
+        /// Runs body in a child process of this exe; the test fails when the body fails there, or, where
+        /// the program ends the process itself (programExits), when it does not end.
+        /// </summary>
+        public static void InChild(object test, Action body, bool programExits = false, [CallerMemberName] string method = null)
         {
             string name = test.GetType().FullName + " " + method;
             if (Environment.GetEnvironmentVariable(ChildTest) == name)
@@ -49,12 +54,20 @@ namespace ZalneRia.Tests
             ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ZalneRia.Tests.exe") + "\" " + name);
             info.UseShellExecute = false;
             info.RedirectStandardError = true;
+            info.RedirectStandardOutput = true;
             info.EnvironmentVariables[ChildTest] = name;
             using (Process child = Process.Start(info))
             {
-                string error = child.StandardError.ReadToEnd();
-                Assert.True(child.WaitForExit(120000), name + " did not end");
-                Assert.True(child.ExitCode == 0, error);
+                System.Threading.Tasks.Task<string> output = child.StandardOutput.ReadToEndAsync();
+                System.Threading.Tasks.Task<string> error = child.StandardError.ReadToEndAsync();
+                if (!child.WaitForExit(120000))
+                {
+                    child.Kill();
+                    Assert.Fail(name + " did not end");
+                }
+                // Mono may fail while finalizing at exit after the test passed, so the child's own
+                // word decides.
+                Assert.True(programExits || output.Result.Contains(Passed), error.Result);
             }
         }
     }

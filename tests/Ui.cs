@@ -46,12 +46,13 @@ namespace ZalneRia.Tests
         }
 
         /// <summary>
-        /// Runs action; each modal dialog that opens meanwhile is handed to answer, which closes it.
-        /// Returns the dialogs in the order they opened.
+        /// Runs action; each modal dialog that opens meanwhile is handed to answer, on the dialog's own
+        /// thread, and answer closes it. Returns the dialogs in the order they opened.
         /// </summary>
         public static List<Form> Modal(Action action, Action<Form> answer)
         {
             List<Form> seen = new List<Form>();
+            Exception failure = null;
             Timer timer = new Timer();
             timer.Interval = 50;
             timer.Tick += delegate
@@ -61,7 +62,18 @@ namespace ZalneRia.Tests
                     if (f.Modal && f.Visible && !seen.Contains(f))
                     {
                         seen.Add(f);
-                        answer(f);
+                        f.BeginInvoke(new Action(() =>
+                        {
+                            try
+                            {
+                                answer(f);
+                            }
+                            catch (Exception e)
+                            {
+                                failure = failure ?? e;
+                                f.Close();
+                            }
+                        }));
                     }
                 }
             };
@@ -74,6 +86,10 @@ namespace ZalneRia.Tests
             {
                 timer.Stop();
                 timer.Dispose();
+            }
+            if (failure != null)
+            {
+                throw new InvalidOperationException("answering " + seen.Last().Name + " failed", failure);
             }
             return seen;
         }
