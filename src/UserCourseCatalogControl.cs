@@ -27,36 +27,14 @@ namespace ZalneRia
             this.panelLeft.BackgroundImage = PlatformDataBLL.GetImageByName("courseLeft");
             this.panelLeft.Dock = DockStyle.Left;
             this.panelLeft.Width = 130;
-            for (int i = 0; i < menuNames.Length; i++)
-            {
-                PictureBox pb = new PictureBox();
-                pb.BackColor = Color.Transparent;
-                pb.Cursor = Cursors.Hand;
-                pb.Location = new Point(5, 20 + i * 40);
-                pb.Name = menuNames[i];
-                pb.Size = new Size(120, 35);
-                pb.Tag = (i + 1).ToString();
-                pb.MouseEnter += new EventHandler(pbMenu_MouseEnter);
-                pb.MouseLeave += new EventHandler(pbMenu_MouseLeave);
-                pb.MouseClick += new MouseEventHandler(pbMenu_MouseClick);
-                this.panelLeft.Controls.Add(pb);
-            }
+            AddMenu(this.panelLeft, menuNames, delegate { return Convert.ToInt32(Subject); }, new MouseEventHandler(pbMenu_MouseClick));
             this.panelCourse.AutoScroll = true;
             this.panelCourse.Dock = DockStyle.Fill;
             this.panelCourse.Name = "panelCourse";
             this.Controls.Add(this.panelCourse);
             this.Controls.Add(this.panelLeft);
             this.Name = "UserCourseCatalogControl";
-            SetMenuBack();
             ShowCourse();
-        }
-
-        private void SetMenuBack()
-        {
-            foreach (PictureBox pb in this.panelLeft.Controls)
-            {
-                pb.BackgroundImage = PlatformDataBLL.GetImageByName((string)pb.Tag == Subject ? pb.Name + "Enter" : pb.Name);
-            }
         }
 
         #region 课程列表、课程详细
@@ -93,30 +71,49 @@ namespace ZalneRia
         #endregion
 
         #region 科目菜单
-        private void pbMenu_MouseEnter(object sender, EventArgs e)
-        {
-            PictureBox pb = (PictureBox)sender;
-            pb.BackgroundImage = PlatformDataBLL.GetImageByName(pb.Name + "Enter");
-        }
-
-        private void pbMenu_MouseLeave(object sender, EventArgs e)
-        {
-            SetMenuBack();
-        }
-
         private void pbMenu_MouseClick(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
             {
-                Subject = (string)((PictureBox)sender).Tag;
+                Subject = ((PictureBox)sender).Tag.ToString();
                 //英语没有简装版，作文、奥数、弟子规只有精装版
                 if ((Subject == "3" && UserCourseCatalogListControl.Edition == "1") || Subject == "4" || Subject == "5" || Subject == "6")
                 {
                     UserCourseCatalogListControl.Edition = "2";
                 }
                 CourseType = true;
-                SetMenuBack();
+                SetMenuBack(this.panelLeft, Convert.ToInt32(Subject));
                 ShowCourse();
+            }
+        }
+
+        /// <summary>
+        /// 左侧菜单（帮助中心共用）：图片名即控件名，选中的菜单显示 Enter 图片，Tag 为序号（从1开始）
+        /// </summary>
+        internal static void AddMenu(Panel panelLeft, string[] names, Func<int> selected, MouseEventHandler click)
+        {
+            for (int i = 0; i < names.Length; i++)
+            {
+                PictureBox pb = new PictureBox();
+                pb.BackColor = Color.Transparent;
+                pb.Cursor = Cursors.Hand;
+                pb.Location = new Point(5, 20 + i * 40);
+                pb.Name = names[i];
+                pb.Size = new Size(120, 35);
+                pb.Tag = i + 1;
+                pb.MouseEnter += delegate { pb.BackgroundImage = PlatformDataBLL.GetImageByName(pb.Name + "Enter"); };
+                pb.MouseLeave += delegate { SetMenuBack(panelLeft, selected()); };
+                pb.MouseClick += click;
+                panelLeft.Controls.Add(pb);
+            }
+            SetMenuBack(panelLeft, selected());
+        }
+
+        internal static void SetMenuBack(Panel panelLeft, int selected)
+        {
+            foreach (PictureBox pb in panelLeft.Controls)
+            {
+                pb.BackgroundImage = PlatformDataBLL.GetImageByName((int)pb.Tag == selected ? pb.Name + "Enter" : pb.Name);
             }
         }
         #endregion

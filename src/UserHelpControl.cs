@@ -22,20 +22,7 @@ namespace ZalneRia
             this.panelLeft.BackColor = Color.Transparent;
             this.panelLeft.Dock = DockStyle.Left;
             this.panelLeft.Width = 130;
-            for (int i = 0; i < menuNames.Length; i++)
-            {
-                PictureBox pb = new PictureBox();
-                pb.BackColor = Color.Transparent;
-                pb.Cursor = Cursors.Hand;
-                pb.Location = new Point(5, 20 + i * 40);
-                pb.Name = menuNames[i];
-                pb.Size = new Size(120, 35);
-                pb.Tag = i + 1;
-                pb.MouseEnter += new EventHandler(pbMenu_MouseEnter);
-                pb.MouseLeave += new EventHandler(pbMenu_MouseLeave);
-                pb.MouseClick += new MouseEventHandler(pbMenu_MouseClick);
-                this.panelLeft.Controls.Add(pb);
-            }
+            UserCourseCatalogControl.AddMenu(this.panelLeft, menuNames, delegate { return SelectTab; }, new MouseEventHandler(pbMenu_MouseClick));
             this.wbHelp.Dock = DockStyle.Fill;
             this.wbHelp.Name = "wbHelp";
             this.Controls.Add(this.wbHelp);
@@ -47,23 +34,8 @@ namespace ZalneRia
         private void ShowHelp(int tab)
         {
             SelectTab = tab;
-            foreach (PictureBox pb in this.panelLeft.Controls)
-            {
-                pb.BackgroundImage = PlatformDataBLL.GetImageByName((int)pb.Tag == SelectTab ? pb.Name + "Enter" : pb.Name);
-            }
+            UserCourseCatalogControl.SetMenuBack(this.panelLeft, SelectTab);
             this.wbHelp.Navigate(Application.StartupPath + "\\html\\help\\" + SelectTab + ".html");
-        }
-
-        private void pbMenu_MouseEnter(object sender, EventArgs e)
-        {
-            PictureBox pb = (PictureBox)sender;
-            pb.BackgroundImage = PlatformDataBLL.GetImageByName(pb.Name + "Enter");
-        }
-
-        private void pbMenu_MouseLeave(object sender, EventArgs e)
-        {
-            PictureBox pb = (PictureBox)sender;
-            pb.BackgroundImage = PlatformDataBLL.GetImageByName((int)pb.Tag == SelectTab ? pb.Name + "Enter" : pb.Name);
         }
 
         private void pbMenu_MouseClick(object sender, MouseEventArgs e)

@@ -58,7 +58,7 @@ namespace ZalneRia.Tests
                 {
                     Disc("insert 1201a");
                     WaitFor(() => DiscName(page) == "语文一年级上册·精装版");
-                    Assert.Equal("true", CourseBLL.GetCourseByID("1201a").CourseType);
+                    WaitFor(() => CourseBLL.GetCourseByID("1201a").CourseType == "true");
                     WaitFor(() => page.Controls.Find("1201a", true).Length > 0);
                     Assert.DoesNotContain(Ui.All(page).OfType<PictureBox>(), p => p.Name == "1201a" && p.Tag != null);
 
@@ -99,6 +99,7 @@ namespace ZalneRia.Tests
                 {
                     Disc("insert 1401a");
                     WaitFor(() => DiscName(page) == "语文·作文一年级上册");
+                    WaitFor(() => CourseBLL.GetCourseListByType().Count == 3);
                     Assert.Equal(new[] { "1201a", "1401a", "4201a" }, CourseBLL.GetCourseListByType().Select(c => c.CourseID).OrderBy(id => id));
                 }
             });
