@@ -47,16 +47,7 @@ namespace ZalneRia.Tests
             Program.InChild(this, () =>
             {
                 LogInAs("student");
-                foreach (string name in new[] { "语文一年级上册·精装版", "数学一年级上册·精装版", "英语二年级上册·精装版" })
-                {
-                    RecordsModel record = new RecordsModel();
-                    record.RecordsID = RecordsBLL.GetLearningRecordsCount("student").ToString();
-                    record.RecordsName = name;
-                    record.BeginTime = "2026-12-18 10:00:00";
-                    record.RecordsTime = "00:30:00";
-                    record.RecordsContent = "";
-                    RecordsBLL.AddLearningRecords("student", record);
-                }
+                AddRecords("student", "语文一年级上册·精装版", "数学一年级上册·精装版", "英语二年级上册·精装版");
                 using (FormPage page = OpenMain())
                 {
                     Control centre = Centre(page, "2");

@@ -51,17 +51,7 @@ namespace ZalneRia.Tests
         {
             StoreUser("student");
             Assert.Equal(1, RecordsBLL.GetLearningRecordsCount("student"));
-            foreach (string name in new[] { "语文一年级上册", "数学一年级上册", "英语三年级上册" })
-            {
-                RecordsModel record = new RecordsModel();
-                record.RecordsID = RecordsBLL.GetLearningRecordsCount("student").ToString();
-                record.RecordsName = name;
-                record.BeginTime = "2026-12-18 10:00:00";
-                record.EndTime = "2026-12-18 10:30:00";
-                record.RecordsTime = "30分钟";
-                record.RecordsContent = "";
-                RecordsBLL.AddLearningRecords("student", record);
-            }
+            AddRecords("student", "语文一年级上册", "数学一年级上册", "英语三年级上册");
 
             Assert.Equal(new[] { "1", "2", "3" }, RecordsBLL.GetLearningRecordsList("student").Select(r => r.RecordsID));
             RecordsBLL.DelLearningRecordsXml("student", new ArrayList { "2" });

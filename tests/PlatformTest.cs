@@ -42,6 +42,22 @@ namespace ZalneRia.Tests
             BLL.UserBLL.AddLoginNameXml(user);
         }
 
+        /// <summary>Learning records numbered as FormPlay numbers them.</summary>
+        protected static void AddRecords(string user, params string[] names)
+        {
+            foreach (string name in names)
+            {
+                RecordsModel record = new RecordsModel();
+                record.RecordsID = BLL.RecordsBLL.GetLearningRecordsCount(user).ToString();
+                record.RecordsName = name;
+                record.BeginTime = "2026-12-18 10:00:00";
+                record.EndTime = "2026-12-18 10:30:00";
+                record.RecordsTime = "00:30:00";
+                record.RecordsContent = "";
+                BLL.RecordsBLL.AddLearningRecords(user, record);
+            }
+        }
+
         /// <summary>A user logged in as FormLogin leaves it.</summary>
         protected static void LogInAs(string name)
         {
