@@ -316,7 +316,7 @@ namespace ZalneRia
                 {
                     //清空记录登录记录
                     FormLogin.model = null;
-                    FormLogin.userLogin = null;
+                    FormLogin.userLogin = new UserLoginModel();
                     lblLogin.Text = "登录";
                     lblUser.Text = "欢迎您,游客！";
                     pbUser.ImageLocation = null;

@@ -308,6 +308,10 @@ namespace ZalneRia.Tests
                     Assert.Null(FormLogin.model);
                     Assert.Equal("欢迎您,游客！", Top(page, "lblUser").Text);
                     Assert.Equal("登录", Top(page, "lblLogin").Text);
+
+                    ClearLog();
+                    Ui.Click(Ui.Find<Label>(page, "lblFeed"));
+                    AssertLogged("xdg-open http://www.portal.example/help/index/guest/cs/1");
                 }
             });
         }

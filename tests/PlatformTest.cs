@@ -131,6 +131,11 @@ namespace ZalneRia.Tests
                 "<PTVersion VersionName=\"" + version + "\"/>");
         }
 
+        protected static void ClearLog()
+        {
+            File.WriteAllText(Environment.GetEnvironmentVariable("ZALNERIA_LOG"), "");
+        }
+
         /// <summary>Waits up to 10 seconds for the stand-ins' log to hold line.</summary>
         protected static void AssertLogged(string line)
         {
