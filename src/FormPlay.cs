@@ -39,9 +39,9 @@ namespace ZalneRia
             this.pbMin.Click += delegate { this.WindowState = FormWindowState.Minimized; };
             this.pbMax.Click += new EventHandler(pbMax_Click);
             this.panelTop.BackColor = Color.FromArgb(51, 51, 51);
+            this.panelTop.Size = new Size(800, 34);
             this.panelTop.Controls.AddRange(new Control[] { this.lblTitle, this.pbMin, this.pbMax, this.pbExit });
             this.panelTop.Dock = DockStyle.Top;
-            this.panelTop.Height = 34;
             this.axFlash.Dock = DockStyle.Fill;
             this.axFlash.Name = "axFlash";
             this.BackColor = Color.Black;
