@@ -84,7 +84,7 @@ namespace ZalneRia
         private void pbDownload_Click(object sender, EventArgs e)
         {
             Process.Start(Application.StartupPath + "\\ZalneRiaUpgrade.exe");
-            Application.Exit();
+            Environment.Exit(0);
         }
     }
 }

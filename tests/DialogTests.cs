@@ -56,16 +56,20 @@ namespace ZalneRia.Tests
         [Fact]
         public void UpgradeStartsTheUpdater()
         {
-            Program.InChild(this, () =>
+            ServeVersion("1.0.0.9");
+            ClearLog();
+            try
             {
-                ServeVersion("1.0.0.9");
-                using (FormUpgrade form = new FormUpgrade())
+                Program.InChild(this, () =>
                 {
-                    form.Show();
-                    Ui.Click(Ui.Find<PictureBox>(form, "pbDownload"));
-                }
+                    Ui.Modal(() => new FormUpgrade().ShowDialog(), f => Ui.Click(Ui.Find<PictureBox>(f, "pbDownload")));
+                }, true);
                 AssertLogged("ZalneRiaUpgrade.exe");
-            });
+            }
+            finally
+            {
+                ServeVersion("1.0.0.0");
+            }
         }
 
         [Fact]
@@ -84,7 +88,9 @@ namespace ZalneRia.Tests
             using (FormPlay play = new FormPlay(course, 2))
             {
                 play.Show();
-                Ui.Click(Ui.Find<PictureBox>(play, "pbExit"));
+                PictureBox exit = Ui.Find<PictureBox>(play, "pbExit");
+                Assert.True(play.ClientRectangle.Contains(play.RectangleToClient(exit.RectangleToScreen(exit.ClientRectangle))));
+                Ui.Click(exit);
             }
 
             RecordsModel record = BLL.RecordsBLL.GetLearningRecordsList("student").Single();

@@ -41,7 +41,7 @@ namespace ZalneRia.Tests
 
         /// <summary>
         /// Runs body in a child process of this exe; the test fails when the body fails there, or, where
-        /// the program ends the process itself (programExits), when it does not end.
+        /// the program ends the process itself (programExits), when the body ends first.
         /// </summary>
         public static void InChild(object test, Action body, bool programExits = false, [CallerMemberName] string method = null)
         {
@@ -67,7 +67,7 @@ namespace ZalneRia.Tests
                 }
                 // Mono may fail while finalizing at exit after the test passed, so the child's own
                 // word decides.
-                Assert.True(programExits || output.Result.Contains(Passed), error.Result);
+                Assert.True(programExits != output.Result.Contains(Passed), error.Result);
             }
         }
     }
