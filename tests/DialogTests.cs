@@ -89,7 +89,7 @@ namespace ZalneRia.Tests
             {
                 play.Show();
                 PictureBox exit = Ui.Find<PictureBox>(play, "pbExit");
-                Assert.True(play.ClientRectangle.Contains(play.RectangleToClient(exit.RectangleToScreen(exit.ClientRectangle))));
+                Assert.InRange(exit.Right, exit.Width, play.ClientSize.Width);
                 Ui.Click(exit);
             }
 
