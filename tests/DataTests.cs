@@ -126,6 +126,7 @@ namespace ZalneRia.Tests
         public void ActivationNeedsAPaidRow()
         {
             string login = "buyer";
+            Assert.False(UserBLL.GetUserCourseActivation(login, "2201a"));
             Sql("insert into usercourse (userid, courseid, coursetype) values (@p0, @p1, 'false')", login, "2201a");
             Assert.False(UserBLL.GetUserCourseActivation(login, "2201a"));
 

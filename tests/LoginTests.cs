@@ -33,6 +33,8 @@ namespace ZalneRia.Tests
             Assert.Equal("student", stored.UserLogin);
             Assert.Equal("True", stored.LoginType);
             Assert.Equal("True", stored.RPass);
+            Assert.Equal("123456", stored.UserPass);
+            Assert.DoesNotContain("123456", SqlHelper.GetXml());
         }
 
         [Fact]

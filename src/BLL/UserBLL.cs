@@ -4,6 +4,7 @@ using System.Data.SqlClient;
 using System.Xml;
 using System.Net;
 using System.Text;
+using System.Security.Cryptography;
 using ZalneRia.Model;
 using System.Collections.Generic;
 namespace ZalneRia.BLL
@@ -15,11 +16,29 @@ namespace ZalneRia.BLL
             return value == null ? null : MySql.Data.MySqlClient.MySqlHelper.EscapeString(value);
         }
 
+        // 保存的密码按当前用户加密；旧文件中未加密的密码照原样读出
+        private static string ProtectPass(string value)
+        {
+            return value == "" ? "" : Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(value), null, DataProtectionScope.CurrentUser));
+        }
+
+        private static string UnprotectPass(string value)
+        {
+            try
+            {
+                return Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(value), null, DataProtectionScope.CurrentUser));
+            }
+            catch
+            {
+                return value;
+            }
+        }
+
         public static string GetUser(string uid, string pwd)
         {
             try
             {
-                string strPara = "un=" + uid + "&pass=" + pwd + "&sf=1";
+                string strPara = "un=" + Uri.EscapeDataString(uid) + "&pass=" + Uri.EscapeDataString(pwd) + "&sf=1";
 
                 WebClient wc = new WebClient();
                 wc.Credentials = CredentialCache.DefaultCredentials;
@@ -53,7 +72,7 @@ namespace ZalneRia.BLL
                     XmlElement xmlElement = (XmlElement)xmlNode;
                     UserLoginModel user = new UserLoginModel();
                     user.UserLogin = xmlElement.GetAttribute("UserID");
-                    user.UserPass = xmlElement.GetAttribute("UserPass");
+                    user.UserPass = UnprotectPass(xmlElement.GetAttribute("UserPass"));
                     user.RPass = xmlElement.GetAttribute("IsSavePass");
                     user.VLogin = xmlElement.GetAttribute("IsLogin");
                     user.LoginType = xmlElement.GetAttribute("LoginType");
@@ -124,7 +143,7 @@ namespace ZalneRia.BLL
                         xmlElement.SetAttribute("UserID", model.UserLogin.ToString());
                         if (model.UserPass.ToString() != "")
                         {
-                            xmlElement.SetAttribute("UserPass", model.UserPass.ToString());
+                            xmlElement.SetAttribute("UserPass", ProtectPass(model.UserPass.ToString()));
                         }
                         xmlElement.SetAttribute("IsSavePass", model.RPass.ToString());
                         xmlElement.SetAttribute("IsLogin", model.VLogin.ToString());
@@ -191,7 +210,7 @@ namespace ZalneRia.BLL
             XmlElement xmlUserNode = xmldoc.CreateElement("User");
 
             xmlUserNode.SetAttribute("UserID", model.UserID);
-            xmlUserNode.SetAttribute("UserPass", model.UserPass);
+            xmlUserNode.SetAttribute("UserPass", ProtectPass(model.UserPass));
             xmlUserNode.SetAttribute("IsSavePass", model.RPass);
             xmlUserNode.SetAttribute("IsLogin", model.VLogin);
             xmlUserNode.SetAttribute("LoginType", model.LoginType);
@@ -246,7 +265,7 @@ namespace ZalneRia.BLL
         public static bool GetUserCourseActivation(string userId,string courseId) {
             string strSql = " select coursetype from usercourse where userid='" + EscapeSql(userId) + "' and courseid='" + EscapeSql(courseId) + "' ";
             DataTable dt = SqlHelper.GetDataTable(strSql, CommandType.Text, null);
-            string strResult = dt.Rows[0][0].ToString();
+            string strResult = dt.Rows.Count > 0 ? dt.Rows[0][0].ToString() : "";
             if (strResult == "true")
             {
                 return true;
