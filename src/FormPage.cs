@@ -1640,7 +1640,7 @@ namespace ZalneRia
                         doc.LoadXml(html.ToString());
                         string thisV = Assembly.GetExecutingAssembly().GetName().Version.ToString();
                         string serverV = ((System.Xml.XmlElement)doc.SelectSingleNode("PTVersion")).GetAttribute("VersionName");
-                        if (Convert.ToInt32(thisV.Replace(".", "")) < Convert.ToInt32(serverV.Replace(".", "")))
+                        if (new Version(thisV) < new Version(serverV))
                         {
                             FormMessage message = new FormMessage("智乐园学习平台检测到新版本，是否立即更新！", "立即更新", "否", 1);
                             DialogResult dr = message.ShowDialog();
@@ -1672,7 +1672,7 @@ namespace ZalneRia
                                 "http://www.platform.example/Static/pt/ts/info.xml",
                                 "http://pt2.platform.example/Static/pt/ts/info.xml"};
                     Random rad = new Random();
-                    int num = rad.Next(2);
+                    int num = rad.Next(url.Length);
                     string newsHtml = SqlHelper.GetHtml(url[num]);
                     if (newsHtml != "")
                     {

@@ -162,10 +162,10 @@ namespace ZalneRia
         {
             this.lblOK.Location = new Point(230, 270);
             this.lblNo.Visible = true;
-            this.R_run = R_local.CreateSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run");
-            // GetValue returns null when no value named after the executable path exists, which
-            // means startup is off.
-            if (R_run.GetValue(R_startPath) == null)
+            this.R_run = R_local.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run");
+            // The key is opened read-only, which needs no administrator rights. A missing key, or
+            // no value named after the executable path, means startup is off.
+            if (R_run == null || R_run.GetValue(R_startPath) == null)
             {
                 this.cbBoot.Checked = false;
             }
@@ -173,7 +173,10 @@ namespace ZalneRia
             {
                 this.cbBoot.Checked = true;
             }
-            this.R_run.Close();
+            if (this.R_run != null)
+            {
+                this.R_run.Close();
+            }
             this.R_local.Close();
             try
             {
@@ -362,10 +365,13 @@ namespace ZalneRia
 
         private void FormSetUp_MouseUp(object sender, MouseEventArgs e)
         {
-            // This runs for any button, but after a left drag the cursor already sits at the
-            // anchor, so the shift is usually zero.
-            this.Left = this.Left + e.X - this.p.X;
-            this.Top = this.Top + e.Y - this.p.Y;
+            // Only a left press sets the anchor, so only a left release may move the form; after
+            // a left drag the cursor already sits at the anchor, so the shift is usually zero.
+            if (e.Button == MouseButtons.Left)
+            {
+                this.Left = this.Left + e.X - this.p.X;
+                this.Top = this.Top + e.Y - this.p.Y;
+            }
         }
 
         #region 点击设置确定

@@ -40,7 +40,7 @@ namespace ZalneRia
             this.pbDownload.Location = new Point(130, 125);
             this.pbDownload.Name = "pbDownload";
             this.pbDownload.Size = new Size(100, 30);
-            this.pbDownload.Visible = serverV != "" && Convert.ToInt32(thisV.Replace(".", "")) < Convert.ToInt32(serverV.Replace(".", ""));
+            this.pbDownload.Visible = serverV != "" && new Version(thisV) < new Version(serverV);
             this.pbDownload.MouseEnter += delegate { this.pbDownload.BackgroundImage = PlatformDataBLL.GetImageByName("download_on_1"); };
             this.pbDownload.MouseLeave += delegate { this.pbDownload.BackgroundImage = PlatformDataBLL.GetImageByName("download"); };
             this.pbDownload.Click += new EventHandler(pbDownload_Click);

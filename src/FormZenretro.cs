@@ -65,7 +65,7 @@ namespace ZalneRia
                 if ((FormLogin.userLogin.UserLogin != null))
                 {
 
-                    string url = "un=" + FormLogin.userLogin.UserLogin + "&pw=" + FormLogin.userLogin.UserPass + "&sf=1&url=1";
+                    string url = "un=" + Uri.EscapeDataString(FormLogin.userLogin.UserLogin) + "&pw=" + Uri.EscapeDataString(FormLogin.userLogin.UserPass) + "&sf=1&url=1";
                     System.Diagnostics.Process.Start("http://www.portal.example/def.html?" + url);
                 }
                 else
@@ -86,7 +86,7 @@ namespace ZalneRia
                 if ((FormLogin.userLogin.UserLogin != null))
                 {
 
-                    string url = "un=" + FormLogin.userLogin.UserLogin + "&pw=" + FormLogin.userLogin.UserPass + "&sf=1&url=3";
+                    string url = "un=" + Uri.EscapeDataString(FormLogin.userLogin.UserLogin) + "&pw=" + Uri.EscapeDataString(FormLogin.userLogin.UserPass) + "&sf=1&url=3";
                     System.Diagnostics.Process.Start("http://www.portal.example/def.html?" + url);
                 }
                 else

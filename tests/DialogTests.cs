@@ -44,12 +44,15 @@ namespace ZalneRia.Tests
         [Fact]
         public void UpgradeOffersOnlyANewerVersion()
         {
-            ServeVersion("1.0.0.0");
-            using (FormUpgrade form = new FormUpgrade())
+            foreach (string version in new[] { "0.99.0.0", "1.0.0.0" })
             {
-                form.Show();
-                Assert.False(Ui.Find<PictureBox>(form, "pbDownload").Visible);
-                Assert.Equal("最新版本：1.0.0.0，已经是最新版本", Ui.Find<Label>(form, "lblServer").Text);
+                ServeVersion(version);
+                using (FormUpgrade form = new FormUpgrade())
+                {
+                    form.Show();
+                    Assert.False(Ui.Find<PictureBox>(form, "pbDownload").Visible);
+                    Assert.Equal("最新版本：" + version + "，已经是最新版本", Ui.Find<Label>(form, "lblServer").Text);
+                }
             }
         }
 

@@ -195,11 +195,18 @@ namespace ZalneRia.Tests
         [Fact]
         public void UpdateCheckAtStartOffersANewerVersion()
         {
-            ServeVersion("1.0.0.9");
+            ClearLog();
             try
             {
                 Program.InChild(this, () =>
                 {
+                    ServeVersion("0.99.0.0");
+                    Assert.Empty(Ui.Modal(() =>
+                    {
+                        OpenMain();
+                        Pump(5);
+                    }, f => f.Close()));
+                    ServeVersion("1.0.0.9");
                     Ui.Modal(() =>
                     {
                         OpenMain();
