@@ -90,6 +90,17 @@ namespace ZalneRia
             thrBottom.IsBackground = true;
             thrBottom.Start();
         }
+        //光盘线程经界面线程显示光盘名；控件关闭后不再显示
+        private void SetDiskText(string text)
+        {
+            try
+            {
+                lblDisk.BeginInvoke(new MethodInvoker(delegate { lblDisk.Text = text; }));
+            }
+            catch (InvalidOperationException)
+            {
+            }
+        }
         //用来传给主界面课程的内容的委托
         private ShowHandle myShow;
         //显示安装界面
@@ -357,7 +368,7 @@ namespace ZalneRia
                         IsCD = true;
                         strs = null;
                         directoryType = false;
-                        lblDisk.Text = "无";
+                        SetDiskText("无");
                     }
                     else
                     {
@@ -396,22 +407,22 @@ namespace ZalneRia
                                         if (courseModel.CourseID.Substring(0, 2) == "14")
                                         {
                                             //是
-                                            lblDisk.Text = courseModel.CourseName;
+                                            SetDiskText(courseModel.CourseName);
                                             CourseBLL.UpdateCourseType(courseModel, 1);
                                         }
                                         else if (courseModel.CourseID.Substring(0, 2) == "15")
                                         {
-                                            lblDisk.Text = courseModel.CourseName;
+                                            SetDiskText(courseModel.CourseName);
                                             CourseBLL.UpdateCourseType(courseModel, 1);
                                         }
                                         else if (courseModel.CourseID.Substring(0, 2) == "24")
                                         {
-                                            lblDisk.Text = courseModel.CourseName;
+                                            SetDiskText(courseModel.CourseName);
                                             CourseBLL.UpdateCourseType(courseModel, 1);
                                         }
                                         else if (courseModel.CourseID.Substring(0, 2) == "16")
                                         {
-                                            lblDisk.Text = courseModel.CourseName;
+                                            SetDiskText(courseModel.CourseName);
                                             CourseBLL.UpdateCourseType(courseModel, 1);
                                         }
                                         else
@@ -419,11 +430,11 @@ namespace ZalneRia
                                             //不是
                                             if (courseModel.CourseID.Substring(0, 1) == "6")
                                             {
-                                                lblDisk.Text = courseModel.CourseName;
+                                                SetDiskText(courseModel.CourseName);
                                             }
                                             else
                                             {
-                                                lblDisk.Text = courseModel.CourseName + "·" + courseModel.CourseVersion;
+                                                SetDiskText(courseModel.CourseName + "·" + courseModel.CourseVersion);
                                             }
                                             CourseBLL.UpdateCourseType(courseModel, 0);
                                         }
@@ -455,25 +466,25 @@ namespace ZalneRia
                                             if (courseModel.CourseID.Substring(0, 2) == "14")
                                             {
                                                 //是
-                                                lblDisk.Text = courseModel.CourseName;
+                                                SetDiskText(courseModel.CourseName);
                                                 CourseBLL.UpdateCourseType(courseModel, 1);
                                                 isLX = true;
                                             }
                                             else if (courseModel.CourseID.Substring(0, 2) == "15")
                                             {
-                                                lblDisk.Text = courseModel.CourseName;
+                                                SetDiskText(courseModel.CourseName);
                                                 CourseBLL.UpdateCourseType(courseModel, 1);
                                                 isLX = true;
                                             }
                                             else if (courseModel.CourseID.Substring(0, 2) == "24")
                                             {
-                                                lblDisk.Text = courseModel.CourseName;
+                                                SetDiskText(courseModel.CourseName);
                                                 CourseBLL.UpdateCourseType(courseModel, 1);
                                                 isLX = true;
                                             }
                                             else if (courseModel.CourseID.Substring(0, 2) == "16")
                                             {
-                                                lblDisk.Text = courseModel.CourseName;
+                                                SetDiskText(courseModel.CourseName);
                                                 CourseBLL.UpdateCourseType(courseModel, 1);
                                             }
                                             else
@@ -481,11 +492,11 @@ namespace ZalneRia
                                                 //不是
                                                 if (courseModel.CourseID.Substring(0, 1) == "6")
                                                 {
-                                                    lblDisk.Text = courseModel.CourseName;
+                                                    SetDiskText(courseModel.CourseName);
                                                 }
                                                 else
                                                 {
-                                                    lblDisk.Text = courseModel.CourseName + "·" + courseModel.CourseVersion;
+                                                    SetDiskText(courseModel.CourseName + "·" + courseModel.CourseVersion);
                                                 }
                                                 CourseBLL.UpdateCourseType(courseModel, 0);
                                             }
@@ -525,30 +536,30 @@ namespace ZalneRia
                                             if (courseModel.CourseID.Substring(0, 2) == "14")
                                             {
                                                 //是
-                                                lblDisk.Text = courseModel.CourseName;
+                                                SetDiskText(courseModel.CourseName);
                                                 CourseBLL.UpdateCourseType(courseModel, 1);
                                                 isLX = true;
                                             }
                                             else if (courseModel.CourseID.Substring(0, 2) == "15")
                                             {
-                                                lblDisk.Text = courseModel.CourseName;
+                                                SetDiskText(courseModel.CourseName);
                                                 CourseBLL.UpdateCourseType(courseModel, 1);
                                                 isLX = true;
                                             }
                                             else if (courseModel.CourseID.Substring(0, 2) == "24")
                                             {
-                                                lblDisk.Text = courseModel.CourseName;
+                                                SetDiskText(courseModel.CourseName);
                                                 CourseBLL.UpdateCourseType(courseModel, 1);
                                                 isLX = true;
                                             }
                                             else if (courseModel.CourseID.Substring(0, 2) == "16")
                                             {
-                                                lblDisk.Text = courseModel.CourseName;
+                                                SetDiskText(courseModel.CourseName);
                                                 CourseBLL.UpdateCourseType(courseModel, 1);
                                             }
                                             else
                                             {
-                                                lblDisk.Text = courseModel.CourseName + "·" + courseModel.CourseVersion;
+                                                SetDiskText(courseModel.CourseName + "·" + courseModel.CourseVersion);
                                                 CourseBLL.UpdateCourseType(courseModel, 0); ;
                                             }
 
@@ -567,7 +578,7 @@ namespace ZalneRia
                                     IsCD = true;
                                     strs = null;
                                     directoryType = false;
-                                    lblDisk.Text = "无";
+                                    SetDiskText("无");
                                 }
                             }
                         }
@@ -578,7 +589,7 @@ namespace ZalneRia
                     IsCD = true;
                     strs = null;
                     directoryType = false;
-                    lblDisk.Text = "无";
+                    SetDiskText("无");
                 }
             }
         }
@@ -625,7 +636,7 @@ namespace ZalneRia
                     IsCD = false;
                     strs = null;
                     directoryType = false;
-                    lblDisk.Text = "无";
+                    SetDiskText("无");
                 }
             }
             catch
@@ -634,7 +645,7 @@ namespace ZalneRia
                 IsCD = false;
                 strs = null;
                 directoryType = false;
-                lblDisk.Text = "无";
+                SetDiskText("无");
             }
         }
 
@@ -677,7 +688,7 @@ namespace ZalneRia
                     IsCD = false;
                     strs = null;
                     directoryType = false;
-                    lblDisk.Text = "无";
+                    SetDiskText("无");
                 }
             }
             catch
@@ -686,7 +697,7 @@ namespace ZalneRia
                 IsCD = false;
                 strs = null;
                 directoryType = false;
-                lblDisk.Text = "无";
+                SetDiskText("无");
             }
         }
 
@@ -709,8 +720,8 @@ namespace ZalneRia
                 {
                     try
                     {
-                        string url = "/un/" + FormLogin.userLogin.UserLogin +
-                                           "/pw/" + FormLogin.userLogin.UserPass + "/isc/1/togo/urlhelpurlindexurlguesturlcsurl1";
+                        string url = "/un/" + Uri.EscapeDataString(FormLogin.userLogin.UserLogin) +
+                                           "/pw/" + Uri.EscapeDataString(FormLogin.userLogin.UserPass) + "/isc/1/togo/urlhelpurlindexurlguesturlcsurl1";
                         Process.Start("http://www.portal.example/user/user/lgpost/re/" + new Random().Next(0, 1000) + url);
                     }
                     catch

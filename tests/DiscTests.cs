@@ -54,6 +54,7 @@ namespace ZalneRia.Tests
         {
             Program.InChild(this, () =>
             {
+                Control.CheckForIllegalCrossThreadCalls = true;
                 using (FormPage page = OpenMain())
                 {
                     Disc("insert 1201a");
