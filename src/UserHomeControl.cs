@@ -24,11 +24,10 @@ namespace ZalneRia
         /// </summary>
         public static int selectTab = 0;
 
-        readonly int mWheel = 230;
+        readonly int mWheel = 232;
 
         /// <summary>
-        /// pageCount grows and shrinks by pageCol with each step and bounds dragging with the
-        /// thumb.
+        /// pageCount grows and shrinks by pageCol with each step.
         /// </summary>
         int pageCount = 6;
         int pageRow = 3;
@@ -243,6 +242,11 @@ namespace ZalneRia
                         pbBottom.Visible = false;
                     }
 
+                    // The old cards are disposed, not only detached, so a rebuild frees their handles.
+                    for (int i = panelTab.Controls.Count - 1; i >= 0; i--)
+                    {
+                        panelTab.Controls[i].Dispose();
+                    }
                     panelTab.Controls.Clear();
 
                     #region 自定义“删除课程”提示框
@@ -266,13 +270,13 @@ namespace ZalneRia
                     {
                         for (int x = 0; x < pageCol; x++)
                         {
-                            // tag is the row-major slot index and doubles as the index into
-                            // courseList. The slot right after the last course holds the add card.
-                            // By the row count above, that slot always lies in the last row, so
-                            // the break also ends the outer loop. While the grid overflows, an add
-                            // card is also placed in the last slot of row pageIndex + 1, the
-                            // second visible row, e.g. slot 5 for 3 columns at pageIndex 0. Every
-                            // scroll step rebuilds the grid, so that slot moves with pageIndex.
+                            // tag is the index into courseList; the row-major slot index is
+                            // y * pageCol + x. The slot after the last course holds the add card,
+                            // and the break also ends the outer loop. While the grid overflows, an
+                            // add card is also placed in the last slot of row pageIndex + 1, the
+                            // second visible row, e.g. slot 5 for 3 columns at pageIndex 0, and the
+                            // course due there moves to the next slot. Every scroll step rebuilds
+                            // the grid, so that slot moves with pageIndex.
                             if (tag == courseList.Count)
                             {
                                 panelAdd = new Panel();
@@ -289,7 +293,7 @@ namespace ZalneRia
                                 break;
                                 
                             }
-                            else if (tag == pageCol * (pageIndex + 2) - 1 && panelTab.Height > panelCourses.Height)
+                            else if (y * pageCol + x == pageCol * (pageIndex + 2) - 1 && panelTab.Height > panelCourses.Height)
                             {
                                 panelAdd = new Panel();
                                 panelAdd.Cursor = Cursors.Hand;
@@ -302,6 +306,7 @@ namespace ZalneRia
                                 panelAdd.MouseClick += new MouseEventHandler(panelAdd_Click);
 
                                 panelTab.Controls.Add(panelAdd);
+                                tag--;
                             }
                             else
                             {
@@ -929,12 +934,14 @@ namespace ZalneRia
         }
 
         int MouseY;
+        int MouseDownY;
 
         private void pbScroll_MouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
             {
-                MouseY = e.Location.Y;
+                MouseDownY = e.Location.Y;
+                MouseY = 0;
             }
         }
 
@@ -942,14 +949,13 @@ namespace ZalneRia
         {
             if (e.Button == MouseButtons.Left)
             {
-                MouseY = e.Location.Y - MouseY;
+                MouseY = e.Location.Y - MouseDownY;
             }
         }
 
         /// <summary>
         /// Only the sign of MouseY counts, so one drag moves at most one row in either direction.
-        /// Downward movement is bounded by pageCount against the course count rather than by
-        /// pageIndex.
+        /// Like the wheel, it keeps pageIndex between 0 and pageRow - topCount.
         /// </summary>
         private void pbScroll_MouseUp(object sender, MouseEventArgs e)
         {
@@ -965,7 +971,7 @@ namespace ZalneRia
                     GetCourseList();
                 }
 
-                if (MouseY > 0 &&pageCount < courseList.Count + 1)
+                if (MouseY > 0 && pageIndex < pageRow - topCount)
                 {
                     panelTab.Top -= mWheel;
                     pageIndex++;
