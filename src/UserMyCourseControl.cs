@@ -616,8 +616,13 @@ namespace ZalneRia
                 {
                     labelCancel_Click(sender, e);
                 }
-                // PageIndex is kept across the reload, so the same page number is redrawn.
+                // PageIndex is kept across the reload, so the same page number is redrawn, or the
+                // last page when the delete left fewer pages.
                 GetCourseListXml();
+                if (PageIndex > PageCount)
+                {
+                    PageIndex = PageCount;
+                }
                 SetCourseList(PageIndex, PageSize);
             }
         }

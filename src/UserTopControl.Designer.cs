@@ -127,7 +127,7 @@ namespace ZalneRia
             this.panelTopLeft.MouseMove += new System.Windows.Forms.MouseEventHandler(this.panelTopCenter_MouseMove);
             this.panelTopLeft.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.panelTopCenter_MouseDoubleClick);
             this.panelTopLeft.MouseDown += new System.Windows.Forms.MouseEventHandler(this.panelTopCenter_MouseDown);
-            this.panelTopLeft.MouseUp += new System.Windows.Forms.MouseEventHandler(this.panelTopRight_MouseDoubleClick);
+            this.panelTopLeft.MouseUp += new System.Windows.Forms.MouseEventHandler(this.panelTopCenter_MouseUp);
             // 
             // panelTopRight
             // 

@@ -184,7 +184,7 @@ namespace ZalneRia
             UserBottomControl.IsShow = true;
             if (FormLogin.userLogin.UserLogin != null)
             {
-                string strUserLogin = "un=" + FormLogin.userLogin.UserLogin + "&pw=" + FormLogin.userLogin.UserPass + "&sf=2&url=4";
+                string strUserLogin = "un=" + Uri.EscapeDataString(FormLogin.userLogin.UserLogin) + "&pw=" + Uri.EscapeDataString(FormLogin.userLogin.UserPass) + "&sf=2&url=4";
                 System.Diagnostics.Process.Start("http://www.eduportal.example/def.html?" + strUserLogin);
             }
             else
@@ -846,7 +846,7 @@ namespace ZalneRia
                 {
                     try
                     {
-                        string strUserLogin = "un=" + FormLogin.userLogin.UserLogin + "&pw=" + FormLogin.userLogin.UserPass + "&sf=1&url=4";
+                        string strUserLogin = "un=" + Uri.EscapeDataString(FormLogin.userLogin.UserLogin) + "&pw=" + Uri.EscapeDataString(FormLogin.userLogin.UserPass) + "&sf=1&url=4";
                         System.Diagnostics.Process.Start("http://www.eduportal.example/def.html?" + strUserLogin);
                     }
                     catch

@@ -85,8 +85,43 @@ namespace ZalneRia.Tests
                     Form confirm = Ui.Modal(() => Ui.Click(delete), Ui.Ok).Single();
                     Assert.Equal("确定要删除英语一年级上册·精装版吗？", Ui.Text(confirm));
                     Assert.Equal(new[] { "1201a", "2201a" }, CourseNames(page));
+
+                    Control grid = Ui.Find<Panel>(page, "panelTab");
+                    Control card = grid.Controls.OfType<Panel>().First();
+                    Install("1202a", "1203a", "1204a", "1205a", "1206a");
+                    Ui.Click(Ui.Find<PictureBox>(page, "pbHomeDate"));
+                    Assert.True(card.IsDisposed);
+                    Ui.Click(Ui.Find<PictureBox>(page, "pbHomeCourse"));
+                    Assert.Equal(new[] { "1201a", "1202a", "1203a", "1204a", "1205a", "1206a", "2201a" }, CourseNames(page));
+                    PictureBox thumb = Ui.Find<PictureBox>(page, "pbScroll");
+                    Drag(thumb, 0);
+                    Assert.Equal(0, grid.Top);
+                    Drag(thumb, -5);
+                    Drag(thumb, 5);
+                    Drag(thumb, 5);
+                    Assert.Equal(-232, grid.Top);
+
+                    Install("2202a", "2203a", "2204a", "2205a", "2206a", "1201b", "1202b", "1203b");
+                    Ui.Click(Top(page, "pbMax"));
+                    WaitFor(() => page.Width >= Screen.PrimaryScreen.WorkingArea.Width);
+                    page.GetTabContral(1);
+                    Pump(1);
+                    grid = Ui.Find<Panel>(page, "panelTab");
+                    thumb = Ui.Find<PictureBox>(page, "pbScroll");
+                    Drag(thumb, 5);
+                    Drag(thumb, 5);
+                    Assert.Equal(-232, grid.Top);
                 }
             });
+        }
+
+        /// <summary>Presses the home grid's scroll thumb, moves it by the given pixels, and lets go.</summary>
+        private static void Drag(Control thumb, int by)
+        {
+            Ui.Raise(thumb, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 20, 0));
+            Ui.Raise(thumb, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, 5, 20 + by / 2, 0));
+            Ui.Raise(thumb, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, 5, 20 + by, 0));
+            Ui.Raise(thumb, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 5, 20 + by, 0));
         }
 
         [Fact]
@@ -286,6 +321,9 @@ namespace ZalneRia.Tests
                     Ui.Raise(bar, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, 30, 25, 0));
                     Assert.Equal(left + 20, page.Left);
                     Assert.Equal(top + 15, page.Top);
+                    Ui.Raise(Top(page, "panelTopLeft"), "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0));
+                    Pump(1);
+                    Assert.True(page.Width < Screen.PrimaryScreen.WorkingArea.Width);
 
                     Ui.Click(Top(page, "pbMax"));
                     WaitFor(() => page.Width >= Screen.PrimaryScreen.WorkingArea.Width);
