@@ -26,10 +26,6 @@ namespace ZalneRia
 
         readonly int mWheel = 232;
 
-        /// <summary>
-        /// pageCount grows and shrinks by pageCol with each step.
-        /// </summary>
-        int pageCount = 6;
         int pageRow = 3;
         int pageCol = 2;
         int pageIndex = 0;
@@ -139,7 +135,7 @@ namespace ZalneRia
                 }
                 
                 // These fields reference only the controls of the card built last. The other cards
-                // leave panelTab through Controls.Clear below.
+                // are disposed before panelTab is cleared below.
                 if (panel != null)
                 {
                     panel.Dispose();
@@ -856,7 +852,6 @@ namespace ZalneRia
                 {
                     panelTab.Top -= mWheel;
                     pageIndex++;
-                    pageCount += pageCol;
 
                     SetScrollBtn();
                     GetCourseList();
@@ -868,7 +863,6 @@ namespace ZalneRia
                 {
                     panelTab.Top += mWheel;
                     pageIndex--;
-                    pageCount -= pageCol;
 
                     SetScrollBtn();
                     GetCourseList();
@@ -906,7 +900,6 @@ namespace ZalneRia
         {
             panelTab.Top += mWheel;
             pageIndex--;
-            pageCount -= pageCol;
 
             SetScrollBtn();
             GetCourseList();
@@ -916,7 +909,6 @@ namespace ZalneRia
         {
             panelTab.Top -= mWheel;
             pageIndex++;
-            pageCount += pageCol;
 
             SetScrollBtn();
             GetCourseList();
@@ -965,7 +957,6 @@ namespace ZalneRia
                 {
                     panelTab.Top += mWheel;
                     pageIndex--;
-                    pageCount -= pageCol;
 
                     SetScrollBtn();
                     GetCourseList();
@@ -975,7 +966,6 @@ namespace ZalneRia
                 {
                     panelTab.Top -= mWheel;
                     pageIndex++;
-                    pageCount += pageCol;
 
                     SetScrollBtn();
                     GetCourseList();
