@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Drawing;
-using System.Xml.Serialization;
 using System.Resources;
 
 namespace ZalneRia
@@ -20,8 +19,7 @@ namespace ZalneRia
             // GetObject returns null for a name with no resource, so the result is null then. A
             // resource that is not an Image throws InvalidCastException.
             ResourceManager resourceManager = new ResourceManager(typeof(Properties.Resources));
-            Image img = (Image)resourceManager.GetObject(imgName);
-            return img;
+            return (Image)resourceManager.GetObject(imgName);
         }
         /// <summary>
         /// 返回图片(多张图片)
@@ -32,11 +30,9 @@ namespace ZalneRia
         {
             ResourceManager resourceManager = new ResourceManager(typeof(Properties.Resources));
             List<Image> imgList = new List<Image>();
-            Image bImage;
             foreach (string imgName in imgNameList)
             {
-                bImage = (Image)resourceManager.GetObject(imgName);
-                imgList.Add(bImage);
+                imgList.Add((Image)resourceManager.GetObject(imgName));
             }
 
             return imgList;

@@ -31,7 +31,7 @@ namespace ZalneRia.BLL
                 XmlDocument xdoc = new XmlDocument();
                 //加载节点
                 xdoc.LoadXml(SqlHelper.GetXml());
-                //获得笔记节点集合
+                //获得用户节点集合
                 XmlNodeList nodeList = xdoc.SelectSingleNode("Platform").ChildNodes.Item(1).ChildNodes;
 
                 //循环对比用户ID
@@ -42,8 +42,8 @@ namespace ZalneRia.BLL
                     // are gathered.
                     if (userId == xmlE.GetAttribute("UserID"))
                     {
-                        XmlNodeList notesList2 = xmlE.ChildNodes.Item(2).ChildNodes;
-                        foreach (XmlNode node2 in notesList2)
+                        XmlNodeList noteNodes = xmlE.ChildNodes.Item(2).ChildNodes;
+                        foreach (XmlNode node2 in noteNodes)
                         {
                             XmlElement xmlE2 = (XmlElement)node2;
 
@@ -82,7 +82,7 @@ namespace ZalneRia.BLL
                 XmlDocument xdoc = new XmlDocument();
                 //加载节点
                 xdoc.LoadXml(SqlHelper.GetXml());
-                //获得笔记节点集合
+                //获得用户节点集合
                 XmlNodeList nodeList = xdoc.SelectSingleNode("Platform").ChildNodes.Item(1).ChildNodes;
 
                 //循环对比用户ID
@@ -91,8 +91,8 @@ namespace ZalneRia.BLL
                     XmlElement xmlE = (XmlElement)node;
                     if (userId == xmlE.GetAttribute("UserID"))
                     {
-                        XmlNodeList notesList2 = xmlE.ChildNodes.Item(2).ChildNodes;
-                        foreach (XmlNode node2 in notesList2)
+                        XmlNodeList noteNodes = xmlE.ChildNodes.Item(2).ChildNodes;
+                        foreach (XmlNode node2 in noteNodes)
                         {
                             XmlElement xmlE2 = (XmlElement)node2;
                             if (NotesID == xmlE2.GetAttribute("NotesID"))
@@ -132,7 +132,7 @@ namespace ZalneRia.BLL
                 XmlDocument xdoc = new XmlDocument();
                 //加载节点
                 xdoc.LoadXml(SqlHelper.GetXml());
-                //获得笔记节点集合
+                //获得用户节点集合
                 XmlNodeList nodeList = xdoc.SelectSingleNode("Platform").ChildNodes.Item(1).ChildNodes;
 
                 //循环对比用户ID
@@ -141,8 +141,8 @@ namespace ZalneRia.BLL
                     XmlElement xmlE = (XmlElement)node;
                     if (userId == xmlE.GetAttribute("UserID"))
                     {
-                        XmlNodeList notesList2 = xmlE.ChildNodes.Item(2).ChildNodes;
-                        foreach (XmlNode node2 in notesList2)
+                        XmlNodeList noteNodes = xmlE.ChildNodes.Item(2).ChildNodes;
+                        foreach (XmlNode node2 in noteNodes)
                         {
                             XmlElement xmlE2 = (XmlElement)node2;
                             if (NotesID == xmlE2.GetAttribute("NotesID"))
@@ -175,7 +175,7 @@ namespace ZalneRia.BLL
 
         #region 根据UserID和笔记ID修改数据
         /// <summary>
-        /// 根据UserID和笔记ID跟新数据
+        /// 根据UserID和笔记ID更新数据
         /// </summary>
         /// <param name="userId"></param>
         /// <param name="notes"></param>
@@ -187,7 +187,7 @@ namespace ZalneRia.BLL
                 XmlDocument xdoc = new XmlDocument();
                 //加载节点
                 xdoc.LoadXml(SqlHelper.GetXml());
-                //获得笔记节点集合
+                //获得用户节点集合
                 XmlNodeList nodeList = xdoc.SelectSingleNode("Platform").ChildNodes.Item(1).ChildNodes;
 
                 //循环对比用户ID
@@ -196,8 +196,8 @@ namespace ZalneRia.BLL
                     XmlElement xmlE = (XmlElement)node;
                     if (userId == xmlE.GetAttribute("UserID"))
                     {
-                        XmlNodeList notesList2 = xmlE.ChildNodes.Item(2).ChildNodes;
-                        foreach (XmlNode node2 in notesList2)
+                        XmlNodeList noteNodes = xmlE.ChildNodes.Item(2).ChildNodes;
+                        foreach (XmlNode node2 in noteNodes)
                         {
                             XmlElement xmlE2 = (XmlElement)node2;
                             // There is no break, so every note carrying this ID is rewritten.
@@ -239,7 +239,7 @@ namespace ZalneRia.BLL
                 XmlDocument xdoc = new XmlDocument();
                 //加载节点
                 xdoc.LoadXml(SqlHelper.GetXml());
-                //获得笔记节点集合
+                //获得用户节点集合
                 XmlNodeList nodeList = xdoc.SelectSingleNode("Platform").ChildNodes.Item(1).ChildNodes;
 
                 //循环对比用户ID
@@ -248,16 +248,16 @@ namespace ZalneRia.BLL
                     XmlElement xmlE = (XmlElement)node;
                     if (userId == xmlE.GetAttribute("UserID"))
                     {
-                        XmlNode xmlE2 = xmlE.ChildNodes.Item(2);
-                        XmlElement ex = xdoc.CreateElement("Notes");
+                        XmlNode notesTable = xmlE.ChildNodes.Item(2);
+                        XmlElement noteElement = xdoc.CreateElement("Notes");
                         // No check is made for an existing NotesID, so adding the same ID twice
                         // creates duplicates.
-                        ex.SetAttribute("NotesID", notes.NotesID);
-                        ex.SetAttribute("NotesTitle", notes.NotesTitle);
-                        ex.InnerText = notes.NotesContent;
-                        ex.SetAttribute("NotesTime", notes.NotesTime);
+                        noteElement.SetAttribute("NotesID", notes.NotesID);
+                        noteElement.SetAttribute("NotesTitle", notes.NotesTitle);
+                        noteElement.InnerText = notes.NotesContent;
+                        noteElement.SetAttribute("NotesTime", notes.NotesTime);
 
-                        xmlE2.AppendChild(ex);
+                        notesTable.AppendChild(noteElement);
                         break;
                     }
                 }
@@ -285,13 +285,13 @@ namespace ZalneRia.BLL
 
                 // Matches are collected first and removed afterwards, because removing children
                 // while enumerating the live XmlNodeList would shift it and skip notes.
-                ArrayList alist = new ArrayList();
+                ArrayList toRemove = new ArrayList();
 
                 //创建一个对象      
                 XmlDocument xdoc = new XmlDocument();
                 //加载节点
                 xdoc.LoadXml(SqlHelper.GetXml());
-                //获得笔记节点集合
+                //获得用户节点集合
                 XmlNodeList nodeList = xdoc.SelectSingleNode("Platform").ChildNodes.Item(1).ChildNodes;
 
                 //循环对比用户ID
@@ -300,24 +300,24 @@ namespace ZalneRia.BLL
                     XmlElement xmlE = (XmlElement)node;
                     if (userId == xmlE.GetAttribute("UserID"))
                     {
-                        XmlNodeList xmlNoteS2 = xmlE.ChildNodes.Item(2).ChildNodes;
-                        XmlNode xn = xmlE.ChildNodes.Item(2);
-                        foreach (XmlNode node2 in xmlNoteS2)
+                        XmlNodeList noteNodes = xmlE.ChildNodes.Item(2).ChildNodes;
+                        XmlNode notesTable = xmlE.ChildNodes.Item(2);
+                        foreach (XmlNode node2 in noteNodes)
                         {
-                            XmlElement xn2 = (XmlElement)node2;
-                            string notesId = xn2.GetAttribute("NotesID");
+                            XmlElement noteElement = (XmlElement)node2;
+                            string notesId = noteElement.GetAttribute("NotesID");
                             // ArrayList.Contains uses Equals, so the list must hold the IDs as
                             // strings for any note to match.
                             if (list.Contains(notesId))
                             {
-                                alist.Add(xn2);
+                                toRemove.Add(noteElement);
                             }
                         }
 
-                        for (int i = 0; i < alist.Count; i++)
+                        for (int i = 0; i < toRemove.Count; i++)
                         {
-                            XmlElement xmNotes = (XmlElement)alist[i];
-                            xn.RemoveChild(xmNotes);
+                            XmlElement note = (XmlElement)toRemove[i];
+                            notesTable.RemoveChild(note);
                         }
 
                         break;
@@ -346,7 +346,7 @@ namespace ZalneRia.BLL
                 XmlDocument xdoc = new XmlDocument();
                 //加载节点
                 xdoc.LoadXml(SqlHelper.GetXml());
-                //获得笔记节点集合
+                //获得用户节点集合
                 XmlNodeList nodeList = xdoc.SelectSingleNode("Platform").ChildNodes.Item(1).ChildNodes;
 
                 //循环对比用户ID
@@ -355,10 +355,10 @@ namespace ZalneRia.BLL
                     XmlElement xmlE = (XmlElement)node;
                     if (userId == xmlE.GetAttribute("UserID"))
                     {
-                        XmlNode xn = xmlE.ChildNodes.Item(2);
+                        XmlNode notesTable = xmlE.ChildNodes.Item(2);
                         // RemoveAll on the notes container drops its attributes as well as every
                         // note element.
-                        xn.RemoveAll();
+                        notesTable.RemoveAll();
 
                         break;
                     }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Collections;
 using ZalneRia.Model;
-using ZalneRia.BLL;
 using System.Xml;
 
 namespace ZalneRia.BLL
@@ -32,18 +31,18 @@ namespace ZalneRia.BLL
                     XmlElement xmlElement = (XmlElement)xmlNode;
                     if (userId == xmlElement.GetAttribute("UserID"))
                     {
-                        XmlNodeList xmlNodeList2 = xmlElement.ChildNodes.Item(1).ChildNodes;
-                        foreach (XmlNode xmlNode2 in xmlNodeList2)
+                        XmlNodeList recordNodes = xmlElement.ChildNodes.Item(1).ChildNodes;
+                        foreach (XmlNode recordNode in recordNodes)
                         {
-                            XmlElement xmlElement2 = (XmlElement)xmlNode2;
+                            XmlElement recordElement = (XmlElement)recordNode;
                             RecordsModel recordsModel = new RecordsModel();
 
-                            recordsModel.RecordsID = xmlElement2.GetAttribute("RecordsID");
-                            recordsModel.RecordsName = xmlElement2.GetAttribute("RecordsName");
-                            recordsModel.BeginTime = xmlElement2.GetAttribute("BeginTime");
-                            recordsModel.EndTime = xmlElement2.GetAttribute("EndTime");
-                            recordsModel.RecordsTime = xmlElement2.GetAttribute("RecordsTime");
-                            recordsModel.RecordsContent = xmlElement2.InnerText;
+                            recordsModel.RecordsID = recordElement.GetAttribute("RecordsID");
+                            recordsModel.RecordsName = recordElement.GetAttribute("RecordsName");
+                            recordsModel.BeginTime = recordElement.GetAttribute("BeginTime");
+                            recordsModel.EndTime = recordElement.GetAttribute("EndTime");
+                            recordsModel.RecordsTime = recordElement.GetAttribute("RecordsTime");
+                            recordsModel.RecordsContent = recordElement.InnerText;
 
                             learningRecordsList.Add(recordsModel);
                         }
@@ -69,14 +68,14 @@ namespace ZalneRia.BLL
                     XmlElement xmlElement = (XmlElement)xmlNode;
                     if (userId == xmlElement.GetAttribute("UserID"))
                     {
-                        XmlNodeList xmlNodeList2 = xmlElement.ChildNodes.Item(1).ChildNodes;
-                        foreach (XmlNode xmlNode2 in xmlNodeList2)
+                        XmlNodeList recordNodes = xmlElement.ChildNodes.Item(1).ChildNodes;
+                        foreach (XmlNode recordNode in recordNodes)
                         {
-                            XmlElement xmlElement2 = (XmlElement)xmlNode2;
+                            XmlElement recordElement = (XmlElement)recordNode;
                             // This takes the last record's ID plus one, not the largest. For IDs
                             // 1, 2, 5 it returns 6; for IDs 1, 7, 3 it returns 4. With no records
                             // it stays 1.
-                            learningRecordsCount = Convert.ToInt32(xmlElement2.GetAttribute("RecordsID")) + 1;
+                            learningRecordsCount = Convert.ToInt32(recordElement.GetAttribute("RecordsID")) + 1;
                         }
                     }
                 }
@@ -99,16 +98,16 @@ namespace ZalneRia.BLL
                     XmlElement xmlElement = (XmlElement)xmlNode;
                     if (userId == xmlElement.GetAttribute("UserID"))
                     {
-                        XmlNode xmlJD = xmlElement.ChildNodes.Item(1);
-                        XmlElement xmlElement2 = xmldoc.CreateElement("Records");
+                        XmlNode recordsTable = xmlElement.ChildNodes.Item(1);
+                        XmlElement recordElement = xmldoc.CreateElement("Records");
                         
-                        xmlElement2.SetAttribute("RecordsID", records.RecordsID);
-                        xmlElement2.SetAttribute("RecordsName", records.RecordsName);
-                        xmlElement2.InnerText = records.RecordsContent;
-                        xmlElement2.SetAttribute("BeginTime", records.BeginTime);
-                        xmlElement2.SetAttribute("EndTime", records.EndTime);
-                        xmlElement2.SetAttribute("RecordsTime", records.RecordsTime);
-                        xmlJD.AppendChild(xmlElement2);
+                        recordElement.SetAttribute("RecordsID", records.RecordsID);
+                        recordElement.SetAttribute("RecordsName", records.RecordsName);
+                        recordElement.InnerText = records.RecordsContent;
+                        recordElement.SetAttribute("BeginTime", records.BeginTime);
+                        recordElement.SetAttribute("EndTime", records.EndTime);
+                        recordElement.SetAttribute("RecordsTime", records.RecordsTime);
+                        recordsTable.AppendChild(recordElement);
                         // Only the first element with this UserID gets the record.
                         break;
                     }
@@ -125,7 +124,7 @@ namespace ZalneRia.BLL
         {
             try
             {
-                ArrayList al = new ArrayList();
+                ArrayList toRemove = new ArrayList();
 
                 XmlDocument xmldoc = new XmlDocument();
                 xmldoc.XmlResolver = null;
@@ -137,27 +136,27 @@ namespace ZalneRia.BLL
                     XmlElement xmlElement = (XmlElement)xmlNode;
                     if (userId == xmlElement.GetAttribute("UserID"))
                     {
-                        XmlNode xmlJD = xmlElement.ChildNodes.Item(1);
+                        XmlNode recordsTable = xmlElement.ChildNodes.Item(1);
                 
-                        XmlNodeList xmlNodeList2 = xmlElement.ChildNodes.Item(1).ChildNodes;
-                        foreach (XmlNode xmlNode2 in xmlNodeList2)
+                        XmlNodeList recordNodes = xmlElement.ChildNodes.Item(1).ChildNodes;
+                        foreach (XmlNode recordNode in recordNodes)
                         {
-                            XmlElement xmlElement2 = (XmlElement)xmlNode2;
-                            string recordsid = xmlElement2.GetAttribute("RecordsID");
+                            XmlElement recordElement = (XmlElement)recordNode;
+                            string recordsid = recordElement.GetAttribute("RecordsID");
                             // ArrayList.Contains uses Equals, so IDs in the list must be strings.
                             // An int 3 never matches "3".
                             if (list.Contains(recordsid))
                             {
-                                al.Add(xmlElement2);
+                                toRemove.Add(recordElement);
                             }
                         }
                         // Removal waits until the scan ends because ChildNodes is a live list, and
                         // removing while enumerating it would skip the sibling after each removed
                         // node.
-                        for (int i = 0; i < al.Count; i++)
+                        for (int i = 0; i < toRemove.Count; i++)
                         {
-                            XmlElement ele = (XmlElement)al[i];
-                            xmlJD.RemoveChild(ele);
+                            XmlElement ele = (XmlElement)toRemove[i];
+                            recordsTable.RemoveChild(ele);
                         }
                     }
                 }
@@ -178,9 +177,9 @@ namespace ZalneRia.BLL
                     XmlElement xmlElement = (XmlElement)xmlNode;
                     if (userId == xmlElement.GetAttribute("UserID"))
                     {
-                        XmlNode xmlJD = xmlElement.ChildNodes.Item(1);
+                        XmlNode recordsTable = xmlElement.ChildNodes.Item(1);
                         // RemoveAll drops the container's attributes as well as every record.
-                        xmlJD.RemoveAll();
+                        recordsTable.RemoveAll();
                         break;
                     }
                 }

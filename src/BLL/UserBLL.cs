@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Data.SqlClient;
 using System.Xml;
 using System.Net;
 using System.Text;
@@ -44,8 +43,7 @@ namespace ZalneRia.BLL
                 wc.Credentials = CredentialCache.DefaultCredentials;
                 Byte[] pageData = wc.DownloadData("http://api.portal.example/index.php?fname=login&" + strPara);
                 string strText = Encoding.UTF8.GetString(pageData);
-                string strUser = strText.Substring(15, 1);
-                return strUser;
+                return strText.Substring(15, 1);
             }
             catch
             {
@@ -81,7 +79,7 @@ namespace ZalneRia.BLL
                 }
 
                 //排序
-                UserLoginModel tempModel = new UserLoginModel();
+                UserLoginModel tempModel;
                 for (int i = 0; i < UserList.Count; i++)
                 {
                     for (int j = 0; j < UserList.Count - 1; j++)
@@ -115,7 +113,6 @@ namespace ZalneRia.BLL
                     XmlElement xmlElement = (XmlElement)xmlNode;
                     if (userID == xmlElement.GetAttribute("UserID"))
                     {
-                        UserLoginModel userModel = new UserLoginModel();
                         xmlElement.SetAttribute("LoginType", loginType);
                         break;
                     }
@@ -138,12 +135,12 @@ namespace ZalneRia.BLL
                 foreach (XmlNode xmlNode in xmlNodeList)
                 {
                     XmlElement xmlElement = (XmlElement)xmlNode;
-                    if (model.UserLogin.ToString() == xmlElement.GetAttribute("UserID").ToString())
+                    if (model.UserLogin.ToString() == xmlElement.GetAttribute("UserID"))
                     {
-                        xmlElement.SetAttribute("UserID", model.UserLogin.ToString());
+                        xmlElement.SetAttribute("UserID", model.UserLogin);
                         if (model.UserPass.ToString() != "")
                         {
-                            xmlElement.SetAttribute("UserPass", ProtectPass(model.UserPass.ToString()));
+                            xmlElement.SetAttribute("UserPass", ProtectPass(model.UserPass));
                         }
                         xmlElement.SetAttribute("IsSavePass", model.RPass.ToString());
                         xmlElement.SetAttribute("IsLogin", model.VLogin.ToString());
@@ -164,7 +161,7 @@ namespace ZalneRia.BLL
         {
             try
             {
-                bool boolJC = true;
+                bool isNew = true;
                 XmlDocument xmldoc = new XmlDocument();
                 xmldoc.LoadXml(SqlHelper.GetXml());
                 XmlNodeList xmlNodeList = xmldoc.SelectSingleNode("Platform").ChildNodes.Item(1).ChildNodes;
@@ -179,18 +176,18 @@ namespace ZalneRia.BLL
                             XmlElement courseElement = (XmlElement)coursenode;
                             if (courseID == courseElement.GetAttribute("CourseID"))
                             {
-                                boolJC = false;
+                                isNew = false;
                                 courseElement.SetAttribute("CourseID", courseID);
-                                break; ;
+                                break;
                             }
                         }
-                        if (!boolJC)
+                        if (!isNew)
                         {
                             break;
                         }
-                        XmlElement courseTableXmlElement = xmldoc.CreateElement("Course");
-                        courseTableXmlElement.SetAttribute("CourseID", courseID);                        
-                        xmlElement.ChildNodes.Item(0).AppendChild(courseTableXmlElement);
+                        XmlElement courseXmlElement = xmldoc.CreateElement("Course");
+                        courseXmlElement.SetAttribute("CourseID", courseID);                        
+                        xmlElement.ChildNodes.Item(0).AppendChild(courseXmlElement);
                         break;
                     }
                 }
@@ -206,7 +203,7 @@ namespace ZalneRia.BLL
         {
             XmlDocument xmldoc = new XmlDocument();
             xmldoc.LoadXml(SqlHelper.GetXml());
-            XmlNode xmlAPNode = xmldoc.SelectSingleNode("Platform").ChildNodes.Item(1);
+            XmlNode usersNode = xmldoc.SelectSingleNode("Platform").ChildNodes.Item(1);
             XmlElement xmlUserNode = xmldoc.CreateElement("User");
 
             xmlUserNode.SetAttribute("UserID", model.UserID);
@@ -231,7 +228,7 @@ namespace ZalneRia.BLL
             RecordsTableXmlElement.SetAttribute("RecordsName", "学习记录");
             xmlUserNode.AppendChild(RecordsTableXmlElement);
 
-            xmlAPNode.AppendChild(xmlUserNode);
+            usersNode.AppendChild(xmlUserNode);
 
             SqlHelper.SetXml(xmldoc.OuterXml);
 
