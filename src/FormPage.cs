@@ -282,7 +282,7 @@ namespace ZalneRia
         }
         private void UserBottomControl_getUserHome_Click(object sender, EventArgs e)
         {
-            GetTabContral(UserTopControl.SelectTab);
+            GetTabControl(UserTopControl.SelectTab);
         }
         private void UserHomeControl_pBoxPlay_Click(object sender, MouseEventArgs e)
         {
@@ -559,8 +559,8 @@ namespace ZalneRia
             {
                 System.Net.NetworkInformation.Ping objPingSender = new System.Net.NetworkInformation.Ping();
                 //获得ping 到timeout的值,也就是单个的等待时间.
-                System.Net.NetworkInformation.PingReply objPinSenderger = objPingSender.Send("www.baidu.com", 1000);
-                if (objPinSenderger.Status == System.Net.NetworkInformation.IPStatus.Success)
+                System.Net.NetworkInformation.PingReply objPingReply = objPingSender.Send("www.baidu.com", 1000);
+                if (objPingReply.Status == System.Net.NetworkInformation.IPStatus.Success)
                 {
                     //打开登陆窗口
                     DialogResult dr = DialogResult.Cancel;
@@ -611,7 +611,7 @@ namespace ZalneRia
 
                         try
                         {
-                            bool IsPlay = UserBLL.GetUserCourseActivation(FormLogin.model.UserLoginName, courseModel.CourseID); ;
+                            bool IsPlay = UserBLL.GetUserCourseActivation(FormLogin.model.UserLoginName, courseModel.CourseID);
                             if (IsPlay)
                             {
                                 this.Visible = false;
@@ -758,7 +758,7 @@ namespace ZalneRia
                     courseModel.CourseTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                     courseModel.CourseType = "false";
                     CourseBLL.UpdateCourseType(courseModel, 0);
-                    this.GetTabContral(UserTopControl.SelectTab);
+                    this.GetTabControl(UserTopControl.SelectTab);
                 }
             }
 
@@ -799,7 +799,7 @@ namespace ZalneRia
                     courseModel.CourseTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                     courseModel.CourseType = "false";
                     CourseBLL.UpdateCourseType(courseModel, 0);
-                    this.GetTabContral(UserTopControl.SelectTab);
+                    this.GetTabControl(UserTopControl.SelectTab);
                 }
             }
         }
@@ -819,8 +819,7 @@ namespace ZalneRia
         private DateTime newMsgsDate;
         static FormPage()
         {
-            Rectangle ra = Screen.PrimaryScreen.WorkingArea;
-            MaxWidth = ra.Width;
+            MaxWidth = Screen.PrimaryScreen.WorkingArea.Width;
             MaxHeight = Screen.PrimaryScreen.WorkingArea.Height;
         }
 
@@ -845,7 +844,7 @@ namespace ZalneRia
             }
             SetImageList();
             SetFormTopClick();
-            GetTabContral(UserTopControl.SelectTab);
+            GetTabControl(UserTopControl.SelectTab);
             Thread thrNews = new Thread(new ThreadStart(ZenretroNews));
             thrNews.IsBackground = true;
             thrNews.Start();
@@ -1047,7 +1046,7 @@ namespace ZalneRia
                             MouseX = this.Left;
                             SizeX = this.Width + (e.X - p.X);
                         }
-                        if (this.Height + (e.Y - p.Y) > 722)
+                        if (this.Height + (e.Y - p.Y) > NormalHeight)
                         {
                             MouseY = this.Top;
                             SizeY = this.Height + (e.Y - p.Y);
@@ -1105,7 +1104,7 @@ namespace ZalneRia
 		        this.Cursor = Cursors.Arrow;
 		        this.Size = new Size(SizeX, SizeY);
                 m_MousePointPosition = EnumMousePointPosition.MouseSizeNone;
-                GetTabContral(UserTopControl.SelectTab);
+                GetTabControl(UserTopControl.SelectTab);
             }
         }
         #endregion
@@ -1113,7 +1112,7 @@ namespace ZalneRia
         /// 分别表示 首页界面，个人中心界面，课程目录，资源界面，帮助界面
         /// </summary>
         /// <param name="TabIndex"></param>
-        public void GetTabContral(int TabIndex)
+        public void GetTabControl(int TabIndex)
         {
             pbLeft.Visible = true;
             pbCourseT.Visible = false;
@@ -1192,7 +1191,7 @@ namespace ZalneRia
         /// <param name="e"></param>
         private void formTop_addPageControl_Click(object sender, MouseEventArgs e)
         {
-            GetTabContral(UserTopControl.SelectTab);
+            GetTabControl(UserTopControl.SelectTab);
         }
         /// <summary>
         /// 个人中心页
@@ -1201,7 +1200,7 @@ namespace ZalneRia
         /// <param name="e"></param>
         private void formTop_addCenterControl_Click(object sender, MouseEventArgs e)
         {
-            GetTabContral(UserTopControl.SelectTab);
+            GetTabControl(UserTopControl.SelectTab);
         }
         /// <summary>
         /// 课程目录页
@@ -1210,7 +1209,7 @@ namespace ZalneRia
         /// <param name="e"></param>
         private void formTop_addCourseControl_Click(object sender, MouseEventArgs e)
         {
-            GetTabContral(UserTopControl.SelectTab);
+            GetTabControl(UserTopControl.SelectTab);
         }
         /// <summary>
         /// 平台资源页
@@ -1219,7 +1218,7 @@ namespace ZalneRia
         /// <param name="e"></param>
         private void formTop_addResourceControl_Click(object sender, MouseEventArgs e)
         {
-            GetTabContral(UserTopControl.SelectTab);
+            GetTabControl(UserTopControl.SelectTab);
         }
         /// <summary>
         /// 帮助中心页
@@ -1228,7 +1227,7 @@ namespace ZalneRia
         /// <param name="e"></param>
         private void formTop_addHelpControl_Click(object sender, MouseEventArgs e)
         {
-            GetTabContral(UserTopControl.SelectTab);
+            GetTabControl(UserTopControl.SelectTab);
         }
         /// <summary>
         /// 取得网址或下载代码
@@ -1319,10 +1318,10 @@ namespace ZalneRia
         {
             XmlDocument doc = new XmlDocument();
             doc.LoadXml(xml);
-            string isCloseHide = doc.SelectSingleNode("Platform").ChildNodes.Item(4).ChildNodes.Item(3).InnerXml;
-            if (isCloseHide == "false")
+            string exitPrompt = doc.SelectSingleNode("Platform").ChildNodes.Item(4).ChildNodes.Item(3).InnerXml;
+            if (exitPrompt == "false")
             {
-                string isFormSet = ((XmlElement)doc.SelectSingleNode("Platform").ChildNodes.Item(4)).GetAttribute("SetType").ToString();
+                string isFormSet = ((XmlElement)doc.SelectSingleNode("Platform").ChildNodes.Item(4)).GetAttribute("SetType");
                 if (isFormSet == "true")
                 {
                     //退出，窗体
@@ -1402,7 +1401,7 @@ namespace ZalneRia
             }
         }
         /// <summary>
-        /// pbox
+        /// 鼠标移到网址面板上时恢复箭头光标
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
@@ -1516,7 +1515,7 @@ namespace ZalneRia
 
         private void FormPage_SizeChanged(object sender, EventArgs e)
         {
-            GetTabContral(UserTopControl.SelectTab);
+            GetTabControl(UserTopControl.SelectTab);
         }
         private void FormPage_FormClosing(object sender, FormClosingEventArgs e)
         {
@@ -1595,13 +1594,13 @@ namespace ZalneRia
             string xml = SqlHelper.GetXml();
             XmlDocument doc = new XmlDocument();
             doc.LoadXml(xml);
-            string showid = doc.SelectSingleNode("Platform").ChildNodes.Item(4).ChildNodes.Item(2).InnerXml;
-            if (showid == "true")
+            string showMsg = doc.SelectSingleNode("Platform").ChildNodes.Item(4).ChildNodes.Item(2).InnerXml;
+            if (showMsg == "true")
             {
                 if (FormLogin.userLogin.UserLogin == null)
                 {
-                    FormMsg fomrMsg = new FormMsg();
-                    DialogResult dr = fomrMsg.ShowDialog();
+                    FormMsg formMsg = new FormMsg();
+                    DialogResult dr = formMsg.ShowDialog();
                     if (dr == DialogResult.OK)
                     {
                         if (pbLogin_Click != null)
@@ -1611,12 +1610,12 @@ namespace ZalneRia
                     }
                 }
             }
-            Thread myProcess = new Thread(ZenretroVesion);
-            myProcess.IsBackground = true;
-            myProcess.Start();
+            Thread thrVersion = new Thread(ZenretroVersion);
+            thrVersion.IsBackground = true;
+            thrVersion.Start();
         }
 
-        private void ZenretroVesion()
+        private void ZenretroVersion()
         {
             try
             {
@@ -1637,7 +1636,7 @@ namespace ZalneRia
                     string html = SqlHelper.GetHtml(path);
                     if (html != "")
                     {
-                        doc.LoadXml(html.ToString());
+                        doc.LoadXml(html);
                         string thisV = Assembly.GetExecutingAssembly().GetName().Version.ToString();
                         string serverV = ((System.Xml.XmlElement)doc.SelectSingleNode("PTVersion")).GetAttribute("VersionName");
                         if (new Version(thisV) < new Version(serverV))
@@ -1672,8 +1671,8 @@ namespace ZalneRia
                                 "http://www.platform.example/Static/pt/ts/info.xml",
                                 "http://pt2.platform.example/Static/pt/ts/info.xml"};
                     Random rad = new Random();
-                    int num = rad.Next(url.Length);
-                    string newsHtml = SqlHelper.GetHtml(url[num]);
+                    int index = rad.Next(url.Length);
+                    string newsHtml = SqlHelper.GetHtml(url[index]);
                     if (newsHtml != "")
                     {
                         if (newsHtml != "####")

@@ -47,7 +47,7 @@ namespace ZalneRia
         public FormSetUp()
         {
             this.InitializeComponent();
-            string vs = Assembly.GetExecutingAssembly().GetName().Version.ToString();
+            string version = Assembly.GetExecutingAssembly().GetName().Version.ToString();
             this.cbBoot.AutoSize = true;
             this.cbBoot.BackColor = Color.Transparent;
             this.cbBoot.ForeColor = Color.FromArgb(85, 85, 85);
@@ -101,7 +101,7 @@ namespace ZalneRia
             this.txtUpgradeUrl.Location = new Point(129, 92);
             this.txtUpgradeUrl.Name = "txtUpgradeUrl";
             this.txtUpgradeUrl.Size = new Size(196, 14);
-            this.txtUpgradeUrl.Text = "http://pt.vendor.example/upload/" + vs + "/start.exe";
+            this.txtUpgradeUrl.Text = "http://pt.vendor.example/upload/" + version + "/start.exe";
 
             this.txtFlashUrl.BorderStyle = BorderStyle.None;
             this.txtFlashUrl.ForeColor = Color.FromArgb(85, 85, 85);
@@ -116,7 +116,7 @@ namespace ZalneRia
             this.lblVersion.Location = new Point(120, 72);
             this.lblVersion.Name = "lblVersion";
             this.lblVersion.Size = new Size(47, 12);
-            this.lblVersion.Text = vs;
+            this.lblVersion.Text = version;
 
             this.linkUrl.AutoSize = true;
             this.linkUrl.LinkColor = Color.FromArgb(244, 117, 22);

@@ -62,7 +62,7 @@ namespace ZalneRia
            
             try
             {
-                if ((FormLogin.userLogin.UserLogin != null))
+                if (FormLogin.userLogin.UserLogin != null)
                 {
 
                     string url = "un=" + Uri.EscapeDataString(FormLogin.userLogin.UserLogin) + "&pw=" + Uri.EscapeDataString(FormLogin.userLogin.UserPass) + "&sf=1&url=1";
@@ -83,7 +83,7 @@ namespace ZalneRia
         {
             try
             {
-                if ((FormLogin.userLogin.UserLogin != null))
+                if (FormLogin.userLogin.UserLogin != null)
                 {
 
                     string url = "un=" + Uri.EscapeDataString(FormLogin.userLogin.UserLogin) + "&pw=" + Uri.EscapeDataString(FormLogin.userLogin.UserPass) + "&sf=1&url=3";

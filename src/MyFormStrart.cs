@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace ZalneRia
 {
     /// <summary>
-    /// 启动程序：先显示启动窗体，SplashScreenTimerInterVal 秒后创建并显示主窗体
+    /// 启动程序：先显示启动窗体，SplashScreenTimerInterval 秒后创建并显示主窗体
     /// </summary>
     public class MyFormStrart : ApplicationContext
     {
@@ -13,7 +13,7 @@ namespace ZalneRia
         //主窗体
         protected Form PageForm;
         //启动窗体显示时间（秒）
-        protected int SplashScreenTimerInterVal;
+        protected int SplashScreenTimerInterval;
         private Timer timerStrart = new Timer();
 
         public MyFormStrart()
@@ -21,7 +21,7 @@ namespace ZalneRia
             OnCreateStrartForm();
             SetSeconds();
             StrartForm.Show();
-            timerStrart.Interval = Math.Max(1, SplashScreenTimerInterVal * 1000);
+            timerStrart.Interval = Math.Max(1, SplashScreenTimerInterval * 1000);
             timerStrart.Tick += new EventHandler(timerStrart_Tick);
             timerStrart.Start();
         }

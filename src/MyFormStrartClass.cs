@@ -26,12 +26,11 @@ namespace ZalneRia
 
         /// <summary>
         /// 设置启动窗体显示时间
-        /// SplashScreenTimerInterVal = 5;
+        /// SplashScreenTimerInterval = 5;
         /// </summary>
         protected override void SetSeconds()
         {
-            // Splash display time, set to 5.
-            this.SplashScreenTimerInterVal = 5;
+            this.SplashScreenTimerInterval = 5;
         }
         #endregion
     }

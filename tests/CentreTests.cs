@@ -13,7 +13,7 @@ namespace ZalneRia.Tests
         {
             UserIndividualCenterControl.CenterTab = tab;
             UserIndividualCenterControl.studyType = 1;
-            page.GetTabContral(2);
+            page.GetTabControl(2);
             return Ui.Find<Panel>(page, "panelCenter");
         }
 

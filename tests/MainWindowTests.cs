@@ -104,7 +104,7 @@ namespace ZalneRia.Tests
                     Install("2202a", "2203a", "2204a", "2205a", "2206a", "1201b", "1202b", "1203b");
                     Ui.Click(Top(page, "pbMax"));
                     WaitFor(() => page.Width >= Screen.PrimaryScreen.WorkingArea.Width);
-                    page.GetTabContral(1);
+                    page.GetTabControl(1);
                     Pump(1);
                     grid = Ui.Find<Panel>(page, "panelTab");
                     thumb = Ui.Find<PictureBox>(page, "pbScroll");
@@ -145,7 +145,7 @@ namespace ZalneRia.Tests
                     Assert.IsType<UserDzgControl>(Tab(page));
                     Assert.Equal(0, UserTopControl.SelectTab);
 
-                    page.GetTabContral(UserTopControl.SelectTab);
+                    page.GetTabControl(UserTopControl.SelectTab);
                     Assert.IsType<UserDzgControl>(Tab(page));
                 }
             });
