@@ -29,7 +29,7 @@ namespace ZalneRia
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.timerBotton = new System.Windows.Forms.Timer(this.components);
+            this.timerBottom = new System.Windows.Forms.Timer(this.components);
             this.panelBR = new System.Windows.Forms.Panel();
             this.lblFeed = new System.Windows.Forms.Label();
             this.lblUpdate = new System.Windows.Forms.Label();
@@ -46,10 +46,10 @@ namespace ZalneRia
             this.panelBC.SuspendLayout();
             this.SuspendLayout();
             // 
-            // timerBotton
+            // timerBottom
             // 
-            this.timerBotton.Interval = 2000;
-            this.timerBotton.Tick += new System.EventHandler(this.timerBotton_Tick);
+            this.timerBottom.Interval = 2000;
+            this.timerBottom.Tick += new System.EventHandler(this.timerBottom_Tick);
             // 
             // panelBR
             // 
@@ -206,7 +206,7 @@ namespace ZalneRia
         private System.Windows.Forms.Panel panelBottomCenter;
         private System.Windows.Forms.Label lblDisk;
         private System.Windows.Forms.Label lblUpgrade;
-        private System.Windows.Forms.Timer timerBotton;
+        private System.Windows.Forms.Timer timerBottom;
         private System.Windows.Forms.Panel panelBottomRight;
         private System.Windows.Forms.Panel panelBottomLeft;
         private System.Windows.Forms.Panel panelBC;

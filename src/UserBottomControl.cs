@@ -57,9 +57,9 @@ namespace ZalneRia
         {
             InitializeComponent();
             //自动调整当前课程标签的位置
-            int y=(this.panelBC.Width - 260) / 2;
-            this.lblTitle.Location = new System.Drawing.Point(y, 22);
-            this.lblDisk.Location = new System.Drawing.Point(y + 65, 22);
+            int x=(this.panelBC.Width - 260) / 2;
+            this.lblTitle.Location = new System.Drawing.Point(x, 22);
+            this.lblDisk.Location = new System.Drawing.Point(x + 65, 22);
         }
 
         private void panelBottomLeft_MouseEnter(object sender, EventArgs e)
@@ -83,7 +83,7 @@ namespace ZalneRia
             //显示版本号
             this.lblUpgrade.Text = "平台版本：" + Assembly.GetExecutingAssembly().GetName().Version.ToString();
             //启动底部的定时器
-            timerBotton.Enabled = true;
+            timerBottom.Enabled = true;
             //启动将底部的CD区域线程
             ThreadStart thrBottomStart = new ThreadStart(GetCD);
             thrBottom = new Thread(thrBottomStart);
@@ -104,14 +104,14 @@ namespace ZalneRia
         //用来传给主界面课程的内容的委托
         private ShowHandle myShow;
         //显示安装界面
-        private void ShowInstallFrom()
+        private void ShowInstallForm()
         {
             IsShow = true;
             IsShow = false;
         }
         private delegate void ShowHandle();
         //显示播放界面
-        private void ShowPlayFrom()
+        private void ShowPlayForm()
         {
             IsShow = true;
             ((FormPage)this.Parent).Activate();
@@ -128,7 +128,7 @@ namespace ZalneRia
             {
                 if (strs[0] == courseModel.CourseID)
                 {
-                    myShow = new ShowHandle(ShowInstallFrom);
+                    myShow = new ShowHandle(ShowInstallForm);
                     this.Invoke(myShow);
                 }
             }
@@ -136,7 +136,7 @@ namespace ZalneRia
             {
                 if (strs[0] == courseModel.CourseID)
                 {
-                    myShow = new ShowHandle(ShowPlayFrom);
+                    myShow = new ShowHandle(ShowPlayForm);
                     this.Invoke(myShow);
                 }
             }
@@ -759,12 +759,12 @@ namespace ZalneRia
         private void panelBC_SizeChanged(object sender, EventArgs e)
         {
             //自动调整当前课程标签的位置
-            int y = (this.panelBC.Width - 260) / 2;
-            this.lblTitle.Location = new System.Drawing.Point(y, 22);
-            this.lblDisk.Location = new System.Drawing.Point(y + 65, 22);
+            int x = (this.panelBC.Width - 260) / 2;
+            this.lblTitle.Location = new System.Drawing.Point(x, 22);
+            this.lblDisk.Location = new System.Drawing.Point(x + 65, 22);
         }
 
-        private void timerBotton_Tick(object sender, EventArgs e)
+        private void timerBottom_Tick(object sender, EventArgs e)
         {
             if (isUpdate)
             {

@@ -946,7 +946,7 @@ namespace ZalneRia
 
         /// <summary>
         /// Runs whenever panelContent is resized, including once from the constructor when the
-        /// requested width differs from the designer's 611. panelContent is anchored on all four
+        /// requested size differs from the designer's 611x552. panelContent is anchored on all four
         /// sides and starts as wide as the control, so testing this.Width gives the same branch as
         /// testing the panel. Only 4a, 4b, 5a, 5b, 6a and 6b move; the other six tiles keep their
         /// designer positions in every layout.

@@ -15,7 +15,7 @@ namespace ZalneRia
     {
 
         private string htmlUrl = Application.StartupPath + "/html/Ad/formRight.html";
-        private string updateId = "";
+        private string updateStyle = "";
         public UserRightControl()
         {
             InitializeComponent();
@@ -55,7 +55,7 @@ namespace ZalneRia
             // Fits the update list to whole 19px rows in the space left after 498px. With the
             // designer height of 620: (620 - 498) / 19 = 6 rows, so 6 * 19 + 65 = 179px.
             int n = (this.Height - 498) / 19;
-            updateId = "height:" + (n * 19 + 65).ToString() + "px; overflow:hidden;";
+            updateStyle = "height:" + (n * 19 + 65).ToString() + "px; overflow:hidden;";
 
             // Logged-in users get the portal page with their uid, which replaces the local file
             // path.
@@ -111,14 +111,14 @@ namespace ZalneRia
             // exception is swallowed here.
             try
             {
-                // updateId stays empty until SetRightWeb runs on Load, so resizes during
+                // updateStyle stays empty until SetRightWeb runs on Load, so resizes during
                 // construction and layout change nothing.
-                if (updateId != "")
+                if (updateStyle != "")
                 {
                     int n = (this.Height - 498) / 19;
-                    updateId = "height:" + (n * 19 + 65).ToString() + "px; overflow:hidden;";
-                    HtmlElement myDoc = wbRight.Document.Window.Document.GetElementById("updateId");
-                    myDoc.Style = updateId;
+                    updateStyle = "height:" + (n * 19 + 65).ToString() + "px; overflow:hidden;";
+                    HtmlElement updateElement = wbRight.Document.Window.Document.GetElementById("updateId");
+                    updateElement.Style = updateStyle;
                 }
             }
             catch
@@ -133,34 +133,34 @@ namespace ZalneRia
             int vs = Convert.ToInt32(version.Replace(".", ""));
             if (vs > 1003)
             {
-                HtmlElement myDoc1 = wbRight.Document.Window.Document.GetElementById("for1.0.0.3update");
-                if (myDoc1 != null)
+                HtmlElement versionElement = wbRight.Document.Window.Document.GetElementById("for1.0.0.3update");
+                if (versionElement != null)
                 {
                     // Setting OuterHtml to empty removes the element from the page.
-                    myDoc1.OuterHtml = "";
+                    versionElement.OuterHtml = "";
                 }
             }
             else
             {
                 string forstring = "for" + version + "update";
-                HtmlElement myDoc1 = wbRight.Document.Window.Document.GetElementById(forstring);
-                if (myDoc1 != null)
+                HtmlElement versionElement = wbRight.Document.Window.Document.GetElementById(forstring);
+                if (versionElement != null)
                 {
-                    myDoc1.OuterHtml = "";
+                    versionElement.OuterHtml = "";
                 }
                 
             }
 
             // The "updateId" element only exists once the document has loaded, so the height is
             // applied again here.
-            if (updateId != "")
+            if (updateStyle != "")
             {
                 int n = (this.Height - 498) / 19;
-                updateId = "height:" + (n * 19 + 65).ToString() + "px; overflow:hidden;";
-                HtmlElement myDoc = wbRight.Document.Window.Document.GetElementById("updateId");
-                if (myDoc != null)
+                updateStyle = "height:" + (n * 19 + 65).ToString() + "px; overflow:hidden;";
+                HtmlElement updateElement = wbRight.Document.Window.Document.GetElementById("updateId");
+                if (updateElement != null)
                 {
-                    myDoc.Style = updateId;
+                    updateElement.Style = updateStyle;
                 }
             }
         }

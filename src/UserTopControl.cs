@@ -22,7 +22,7 @@ namespace ZalneRia
         public static int SelectTab = 1;
         int IsPage = 1;
         int IsIndividual = 2;
-        int IsCourseCatalo = 3;
+        int IsCourseCatalog = 3;
         int IsResource = 4;
         int IsHelp = 5;
         public bool bLogin;
@@ -80,9 +80,9 @@ namespace ZalneRia
                 if (source != null && source.VLogin == "True")
                 {
                     FormLogin.strs = UserBLL.GetUser(source.UserLogin, source.UserPass);
-                    if (FormLogin.strs.ToString() == "1")
+                    if (FormLogin.strs == "1")
                     {
-                        FormLogin.model = UserBLL.GetUserByID(FormLogin.strs.ToString(), source.UserLogin);
+                        FormLogin.model = UserBLL.GetUserByID(FormLogin.strs, source.UserLogin);
                         if (source != null)
                         {
                             FormLogin.userLogin.UserLogin = source.UserLogin;
@@ -120,7 +120,7 @@ namespace ZalneRia
             {
                 addCenterControl_Click(sender, e);
             }
-            else if (SelectTab == IsCourseCatalo)
+            else if (SelectTab == IsCourseCatalog)
             {
                 addCourseControl_Click(sender, e);
             }
@@ -261,7 +261,7 @@ namespace ZalneRia
 
         List<Image> imgList;
 
-        private void GetTabContral(int TabIndex)
+        private void GetTabControl(int TabIndex)
         {
             if (SelectTab != TabIndex)
             {
@@ -281,7 +281,7 @@ namespace ZalneRia
                 {
                     pbCenter.BackgroundImage = imgList[2];
                 }
-                else if (TabIndex == IsCourseCatalo)
+                else if (TabIndex == IsCourseCatalog)
                 {
                     pbCourse.BackgroundImage = imgList[4];
                 }
@@ -377,7 +377,7 @@ namespace ZalneRia
             {
                 if (SelectTab != IsPage)
                 {
-                    GetTabContral(IsPage);
+                    GetTabControl(IsPage);
                     if (addPageControl_Click != null)
                     {
                         addPageControl_Click(sender, e);
@@ -399,7 +399,7 @@ namespace ZalneRia
                 if (SelectTab != IsIndividual)
                 {
                     UserIndividualCenterControl.CenterTab = "1";
-                    GetTabContral(IsIndividual);
+                    GetTabControl(IsIndividual);
 
                     if (addCenterControl_Click != null)
                     {
@@ -418,12 +418,12 @@ namespace ZalneRia
         {
             if (e.Button == MouseButtons.Left)
             {
-                if (SelectTab != IsCourseCatalo)
+                if (SelectTab != IsCourseCatalog)
                 {
                     UserCourseCatalogControl.CourseType = true;
                     UserCourseCatalogControl.Subject = "1";
                     UserCourseCatalogListControl.Edition = "1";
-                    GetTabContral(IsCourseCatalo);
+                    GetTabControl(IsCourseCatalog);
                     if (addCourseControl_Click != null)
                     {
                         addCourseControl_Click(sender, e);
@@ -444,7 +444,7 @@ namespace ZalneRia
             {
                 if (SelectTab != IsResource)
                 {
-                    GetTabContral(IsResource);
+                    GetTabControl(IsResource);
                     if (addResourceControl_Click != null)
                     {
                         addResourceControl_Click(sender, e);
@@ -464,7 +464,7 @@ namespace ZalneRia
             {
                 if (SelectTab != IsHelp)
                 {
-                    GetTabContral(IsHelp);
+                    GetTabControl(IsHelp);
                     if (addHelpControl_Click != null)
                     {
                         addHelpControl_Click(sender, e);
@@ -516,7 +516,7 @@ namespace ZalneRia
 
         private void pbCourse_MouseLeave(object sender, EventArgs e)
         {
-            if (SelectTab != IsCourseCatalo)
+            if (SelectTab != IsCourseCatalog)
             {
                 pbCourse.BackgroundImage = imgList[5];
             }
@@ -905,7 +905,7 @@ namespace ZalneRia
         }
         #endregion
 
-        private void GetLoginVisble()
+        private void GetLoginVisible()
         {
             int i = 0;
             while (!bLogin)
