@@ -90,7 +90,7 @@ namespace ZalneRia
             //首页课程 增加课程
             UserHomeControl.pBoxAdd_Click += new UserHomeControl.PBoxAdd_Click(UserHomeControl_pBoxAdd_Click);
             //删除课程
-            UserHomeControl.pBoxEdit_Click += new UserHomeControl.PBoxEdit_Click(UserHomeControl_pBoxEdit_Click);
+            UserHomeControl.pBoxDelete_Click += new UserHomeControl.PBoxDelete_Click(UserHomeControl_pBoxDelete_Click);
             //播放课程
             UserHomeControl.pBoxPlay_Click += new UserHomeControl.PBoxPlay_Click(UserHomeControl_pBoxPlay_Click);
             UserHomeControl.lblPlay_Click += new UserHomeControl.LblPlay_Click(UserHomeControl_lblPlay_Click);
@@ -743,7 +743,7 @@ namespace ZalneRia
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void UserHomeControl_pBoxEdit_Click(object sender, MouseEventArgs e)
+        private void UserHomeControl_pBoxDelete_Click(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
             {

@@ -36,7 +36,7 @@ namespace ZalneRia
             this.Size = new Size(width, height);
         }
         /// <summary>
-        /// 从服务器获取 课程列表xml文件并显示
+        /// 从平台文件获取课程列表并显示
         /// </summary>
         private void GetCourseListXml()
         {
@@ -197,8 +197,8 @@ namespace ZalneRia
                 else
                 {
                     Panel panelBack = new Panel();
-                    // With no tabs, the strip is 20 px narrower on each side than in the branches
-                    // above.
+                    // With no tabs, the strip is 20 px narrower than in the branches above: 15 px
+                    // on the left and 5 px on the right.
                     panelBack.Size = new Size(this.Width - 40, 16);
                     panelBack.Location = new Point(20, 15);
                     panelBack.BackgroundImage = PlatformDataBLL.GetImageByName("courseBack");
@@ -209,7 +209,7 @@ namespace ZalneRia
                 int count = (this.Height) / 230;//可以创建几行
                 int widthCount = this.Width / 183;//可以创建几列
 
-                int currenrCount = 0;//已经创建课程的数量
+                int currentCount = 0;//已经创建课程的数量
                 if (count * widthCount < xmlCourseList.Count)
                 {
                     // When the courses do not fit, grow to enough rows by ceiling division. For
@@ -227,7 +227,7 @@ namespace ZalneRia
                     {
                         // Stops once every course is placed. The break leaves only the inner loop,
                         // so remaining rows exit at once. An empty list produces no cells.
-                        if (currenrCount == xmlCourseList.Count) { break; }
+                        if (currentCount == xmlCourseList.Count) { break; }
                         #region 课程
                         panel = new Panel();
                         panel.Cursor = Cursors.Hand;
@@ -244,7 +244,7 @@ namespace ZalneRia
                         pictureBox = new PictureBox();
                         // The course ID travels in Name. The picture box and the title label carry
                         // the same ID, and the host receives either one as sender.
-                        pictureBox.Name = xmlCourseList[currenrCount].CourseID;
+                        pictureBox.Name = xmlCourseList[currentCount].CourseID;
                         pictureBox.Cursor = Cursors.Hand;
                         if (Subject == "6")
                         {
@@ -261,11 +261,11 @@ namespace ZalneRia
                             // For this subject the image name is the first four characters of
                             // CourseImage. A shorter value makes Substring throw, which ends the
                             // build with the cells made so far.
-                            pictureBox.BackgroundImage = PlatformDataBLL.GetImageByName(xmlCourseList[currenrCount].CourseImage.Substring(0, 4));
+                            pictureBox.BackgroundImage = PlatformDataBLL.GetImageByName(xmlCourseList[currentCount].CourseImage.Substring(0, 4));
                         }
                         else
                         {
-                            pictureBox.BackgroundImage = PlatformDataBLL.GetImageByName(xmlCourseList[currenrCount].CourseImage);
+                            pictureBox.BackgroundImage = PlatformDataBLL.GetImageByName(xmlCourseList[currentCount].CourseImage);
                         }
                         pictureBox.BackgroundImageLayout = ImageLayout.Zoom;
                         pictureBox.MouseEnter += new EventHandler(pictureBox_MouseEnter);
@@ -274,7 +274,7 @@ namespace ZalneRia
 
 
                         lblName = new Label();
-                        lblName.Name = xmlCourseList[currenrCount].CourseID;
+                        lblName.Name = xmlCourseList[currentCount].CourseID;
                         lblName.Cursor = Cursors.Hand;
                         lblName.ForeColor = Color.FromArgb(85, 85, 85);
                         if (Subject == "6")
@@ -283,13 +283,13 @@ namespace ZalneRia
                             // label. Other subjects append "·" and the version.
                             lblName.Size = new Size(120, 15);
                             lblName.Location = new Point(35, 180);
-                            lblName.Text = xmlCourseList[currenrCount].CourseName;
+                            lblName.Text = xmlCourseList[currentCount].CourseName;
                         }
                         else
                         {
                             lblName.Size = new Size(200, 15);
                             lblName.Location = new Point(10, 180);
-                            lblName.Text = xmlCourseList[currenrCount].CourseName + "·" + xmlCourseList[currenrCount].CourseVersion;
+                            lblName.Text = xmlCourseList[currentCount].CourseName + "·" + xmlCourseList[currentCount].CourseVersion;
                         }
                         
                         lblName.MouseEnter += new EventHandler(lblName_MouseEnter);
@@ -298,7 +298,7 @@ namespace ZalneRia
                         panel.Controls.Add(pictureBox);
                         panel.Controls.Add(lblName);
                         this.Controls.Add(panel);
-                        currenrCount++; 
+                        currentCount++; 
                         #endregion
                     }
                 }
@@ -360,7 +360,7 @@ namespace ZalneRia
         }
 
 
-        //课程 图片 鼠标单击 deletegate
+        //课程 图片 鼠标单击 delegate
         public delegate void PictureBoxClick(object sender, MouseEventArgs e);
         public event PictureBoxClick pictureBoxClick;
         private void pictureBox_Click(object sender, MouseEventArgs e)
@@ -375,7 +375,7 @@ namespace ZalneRia
             }           
         }
 
-        //课程 文本 鼠标单击 deletegate
+        //课程 文本 鼠标单击 delegate
         public delegate void LabelClick(object sender, MouseEventArgs e);
         public event LabelClick label_Click;
         private void lblName_Click(object sender, MouseEventArgs e)

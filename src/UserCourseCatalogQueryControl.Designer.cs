@@ -15,7 +15,7 @@ namespace ZalneRia
 
         private void InitializeComponent()
         {
-            this.panelConent = new System.Windows.Forms.Panel();
+            this.panelContent = new System.Windows.Forms.Panel();
             this.webCourse = new System.Windows.Forms.WebBrowser();
             this.lblQQ = new System.Windows.Forms.Label();
             this.lblPhone = new System.Windows.Forms.Label();
@@ -36,26 +36,26 @@ namespace ZalneRia
             this.pbCourseUrl = new System.Windows.Forms.PictureBox();
             this.lblExit = new System.Windows.Forms.Label();
             this.pbCourse = new System.Windows.Forms.PictureBox();
-            this.panelConent.SuspendLayout();
+            this.panelContent.SuspendLayout();
             this.panelCourse.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pbCourseTest)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pbCourseUrl)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pbCourse)).BeginInit();
             this.SuspendLayout();
             // 
-            // panelConent
+            // panelContent
             // 
-            this.panelConent.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            this.panelContent.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
             | System.Windows.Forms.AnchorStyles.Left)
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.panelConent.AutoScroll = true;
-            this.panelConent.BackColor = System.Drawing.Color.White;
-            this.panelConent.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.panelConent.Controls.Add(this.webCourse);
-            this.panelConent.Location = new System.Drawing.Point(20, 260);
-            this.panelConent.Name = "panelConent";
-            this.panelConent.Size = new System.Drawing.Size(622, 264);
-            this.panelConent.TabIndex = 5;
+            this.panelContent.AutoScroll = true;
+            this.panelContent.BackColor = System.Drawing.Color.White;
+            this.panelContent.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.panelContent.Controls.Add(this.webCourse);
+            this.panelContent.Location = new System.Drawing.Point(20, 260);
+            this.panelContent.Name = "panelContent";
+            this.panelContent.Size = new System.Drawing.Size(622, 264);
+            this.panelContent.TabIndex = 5;
             // 
             // webCourse
             // 
@@ -304,7 +304,7 @@ namespace ZalneRia
             this.Controls.Add(this.lbCourseUrl);
             this.Controls.Add(this.lblExit);
             this.Controls.Add(this.lblContent);
-            this.Controls.Add(this.panelConent);
+            this.Controls.Add(this.panelContent);
             this.Controls.Add(this.lblCourseType);
             this.Controls.Add(this.pbCourse);
             this.Controls.Add(this.lblCourse);
@@ -313,7 +313,7 @@ namespace ZalneRia
             this.Size = new System.Drawing.Size(660, 540);
             this.Load += new System.EventHandler(this.UserCourseCatalogQueryControl_Load);
             this.MouseEnter += new System.EventHandler(this.UserCourseCatalogQueryControl_MouseEnter);
-            this.panelConent.ResumeLayout(false);
+            this.panelContent.ResumeLayout(false);
             this.panelCourse.ResumeLayout(false);
             this.panelCourse.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pbCourseTest)).EndInit();
@@ -324,7 +324,7 @@ namespace ZalneRia
         }
 
         private System.Windows.Forms.PictureBox pbCourse;
-        private System.Windows.Forms.Panel panelConent;
+        private System.Windows.Forms.Panel panelContent;
         private System.Windows.Forms.Label lblPhone;
         private System.Windows.Forms.Label lblMoney;
         private System.Windows.Forms.Label lblCourseType;

@@ -14,10 +14,10 @@ namespace ZalneRia
         /// Loads the model before any layout. Subject "6" takes a product layout and returns early;
         /// every other subject falls through to the course layout.
         /// </summary>
-        public UserCourseCatalogQueryControl(string Edition,string Subject,string couseId,int width,int height)
+        public UserCourseCatalogQueryControl(string Edition,string Subject,string courseId,int width,int height)
         {
             InitializeComponent();
-            model = ZalneRia.BLL.CourseBLL.GetCourseByID(Subject,Edition,couseId);
+            model = ZalneRia.BLL.CourseBLL.GetCourseByID(Subject,Edition,courseId);
             this.Size = new Size(width,height);
             if (Subject == "6")
             {

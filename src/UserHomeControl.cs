@@ -198,8 +198,7 @@ namespace ZalneRia
 
                                 if (dt1 < dt2)
                                 {
-                                    Model.CourseModel model = new Model.CourseModel();
-                                    model = courseList[i];
+                                    Model.CourseModel model = courseList[i];
                                     courseList[i] = courseList[j];
                                     courseList[j] = model;
                                 }
@@ -378,7 +377,7 @@ namespace ZalneRia
 
                                     pictureBoxExit = new PictureBox();
                                     // Tag carries the ready-made delete confirmation text, with
-                                    // name and version joined by "·", for pBoxEdit_Click
+                                    // name and version joined by "·", for pBoxDelete_Click
                                     // subscribers to read from sender.
                                     pictureBoxExit.Tag = "确定要删除" + courseList[tag].CourseName + "·" + courseList[tag].CourseVersion + "吗？";
                                     pictureBoxExit.Name = courseList[tag].CourseID;
@@ -691,14 +690,14 @@ namespace ZalneRia
             }
         }
 
-        public delegate void PBoxEdit_Click(Object sender, MouseEventArgs e);
-        public static event PBoxEdit_Click pBoxEdit_Click;
+        public delegate void PBoxDelete_Click(Object sender, MouseEventArgs e);
+        public static event PBoxDelete_Click pBoxDelete_Click;
 
         private void pictureBoxExit_Click(Object sender, MouseEventArgs e)
         {
-            if (pBoxEdit_Click != null)
+            if (pBoxDelete_Click != null)
             {
-                pBoxEdit_Click(sender, e);
+                pBoxDelete_Click(sender, e);
             }
         }
 

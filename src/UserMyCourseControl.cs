@@ -17,7 +17,7 @@ namespace ZalneRia
         public static List<CourseModel> xmlCourseList = new List<CourseModel>();
 
         /// <summary>
-        /// Number of pages, recomputed on each reload; stays 0 when the list is empty.
+        /// Number of pages, recomputed on each reload; an empty list leaves it as it was (0 at first).
         /// </summary>
         private int PageCount;
 
@@ -59,8 +59,8 @@ namespace ZalneRia
                 if (this.Width == 0 || this.Height == 0) return;
 
                 // Centres the page bar horizontally, 54 px above the bottom edge.
-                int W1 = (this.Width - panelTab.Width) / 2;
-                panelTab.Location = new Point(W1, this.Height - 54);
+                int left = (this.Width - panelTab.Width) / 2;
+                panelTab.Location = new Point(left, this.Height - 54);
                 // The list is static, so Clear empties the one object every instance shares before
                 // the field is pointed at the fresh list.
                 xmlCourseList.Clear();
@@ -72,7 +72,7 @@ namespace ZalneRia
                     // Each entry is 230 px tall. At the designer height of 470 this gives 2
                     // entries per page. A panelList under 230 px gives 0, and the modulo below
                     // throws into the empty catch, so the page bar is left unlaid.
-                    PageSize = panelList.Height / 230;            //每列230
+                    PageSize = panelList.Height / 230;            //每行230
                     // Ceiling division: 5 courses at 2 per page gives 3 pages.
                     PageCount = xmlCourseList.Count % PageSize == 0 ? xmlCourseList.Count / PageSize : xmlCourseList.Count / PageSize + 1;
 
@@ -255,20 +255,20 @@ namespace ZalneRia
                 // Every page link is re-enabled, and then the one whose text equals the current
                 // page is disabled. That gives it DisabledLinkColor and makes it unclickable.
                 // "..." never matches a number.
-                foreach (Control ab in panelTab.Controls)
+                foreach (Control control in panelTab.Controls)
                 {
-                    LinkLabel lnbl = ab as LinkLabel;
-                    if (lnbl != null)
+                    LinkLabel link = control as LinkLabel;
+                    if (link != null)
                     {
-                        lnbl.Enabled = true;
-                        if (lnbl.Text.ToString() == PageIndex.ToString())
+                        link.Enabled = true;
+                        if (link.Text == PageIndex.ToString())
                         {
-                            lnbl.Enabled = false;
+                            link.Enabled = false;
                         }
                     }
                 }
 
-                List<CourseModel> xmlCourseList2 = new List<CourseModel>();
+                List<CourseModel> pageCourseList = new List<CourseModel>();
 
                 // Slice of the current page: page 3 at 2 per page takes indices 4 and 5. The last
                 // page may hold fewer entries.
@@ -277,12 +277,12 @@ namespace ZalneRia
                     int index = (PageIndex - 1) * PageSize + i;
                     if (index < xmlCourseList.Count)
                     {
-                        xmlCourseList2.Add(xmlCourseList[index]);
+                        pageCourseList.Add(xmlCourseList[index]);
                     }
                 }
                 panelList.Controls.Clear();
 
-                for (int i = 0; i < xmlCourseList2.Count; i++)
+                for (int i = 0; i < pageCourseList.Count; i++)
                 {
                     #region "父Panel"
                     Panel panelSel = new Panel();
@@ -300,42 +300,42 @@ namespace ZalneRia
                     // characters of CourseImage. An empty CourseID, or a CourseImage shorter than
                     // four characters, throws here. The catch then ends the build, keeping the
                     // entries already added.
-                    if (xmlCourseList2[i].CourseID.Substring(0, 1) == "6")
+                    if (pageCourseList[i].CourseID.Substring(0, 1) == "6")
                     {
-                        pb.BackgroundImage = PlatformDataBLL.GetImageByName(xmlCourseList2[i].CourseImage.Substring(0, 4));
+                        pb.BackgroundImage = PlatformDataBLL.GetImageByName(pageCourseList[i].CourseImage.Substring(0, 4));
                     }
                     else
                     {
-                        pb.BackgroundImage = PlatformDataBLL.GetImageByName(xmlCourseList2[i].CourseImage);
+                        pb.BackgroundImage = PlatformDataBLL.GetImageByName(pageCourseList[i].CourseImage);
                     }
                     pb.BackgroundImageLayout = ImageLayout.Zoom;
                     pb.BackColor = Color.Transparent;
 
-                    Label lblCouresName = new Label();
-                    lblCouresName.Size = new Size(70, 12);
-                    lblCouresName.Location = new Point(185, 20);
-                    lblCouresName.ForeColor = Color.FromArgb(85, 85, 85);
-                    lblCouresName.Text = "课程名称：";
+                    Label lblCourseName = new Label();
+                    lblCourseName.Size = new Size(70, 12);
+                    lblCourseName.Location = new Point(185, 20);
+                    lblCourseName.ForeColor = Color.FromArgb(85, 85, 85);
+                    lblCourseName.Text = "课程名称：";
 
-                    Label lblCouresNameT = new Label();
-                    lblCouresNameT.Size = new Size(200, 12);
-                    lblCouresNameT.Location = new Point(255, 20);
-                    lblCouresNameT.Font = new Font("宋体", 9, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
-                    lblCouresNameT.ForeColor = Color.FromArgb(85, 85, 85);
-                    lblCouresNameT.Text = xmlCourseList2[i].CourseName;
+                    Label lblCourseNameT = new Label();
+                    lblCourseNameT.Size = new Size(200, 12);
+                    lblCourseNameT.Location = new Point(255, 20);
+                    lblCourseNameT.Font = new Font("宋体", 9, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
+                    lblCourseNameT.ForeColor = Color.FromArgb(85, 85, 85);
+                    lblCourseNameT.Text = pageCourseList[i].CourseName;
 
-                    Label lblCouresVersion = new Label();
-                    lblCouresVersion.Size = new Size(70, 12);
-                    lblCouresVersion.Location = new Point(185, 42);
-                    lblCouresVersion.ForeColor = Color.FromArgb(85, 85, 85);
-                    lblCouresVersion.Text = "课程版本：";
+                    Label lblCourseVersion = new Label();
+                    lblCourseVersion.Size = new Size(70, 12);
+                    lblCourseVersion.Location = new Point(185, 42);
+                    lblCourseVersion.ForeColor = Color.FromArgb(85, 85, 85);
+                    lblCourseVersion.Text = "课程版本：";
 
-                    Label lblCouresVersionT = new Label();
-                    lblCouresVersionT.Size = new Size(200, 12);
-                    lblCouresVersionT.Location = new Point(255, 42);
-                    lblCouresVersionT.Font = new Font("宋体", 9, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
-                    lblCouresVersionT.ForeColor = Color.FromArgb(85, 85, 85);
-                    lblCouresVersionT.Text = xmlCourseList2[i].CourseVersion;
+                    Label lblCourseVersionT = new Label();
+                    lblCourseVersionT.Size = new Size(200, 12);
+                    lblCourseVersionT.Location = new Point(255, 42);
+                    lblCourseVersionT.Font = new Font("宋体", 9, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
+                    lblCourseVersionT.ForeColor = Color.FromArgb(85, 85, 85);
+                    lblCourseVersionT.Text = pageCourseList[i].CourseVersion;
 
                     Label lblIVersion = new Label();
                     lblIVersion.Size = new Size(100, 12);
@@ -348,50 +348,50 @@ namespace ZalneRia
                     lblIVersionT.Location = new Point(285, 64);
                     lblIVersionT.Font = new Font("宋体", 9, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
                     lblIVersionT.ForeColor = Color.FromArgb(85, 85, 85);
-                    if (xmlCourseList2[i].CourseID.Substring(0, 1) != "6")
+                    if (pageCourseList[i].CourseID.Substring(0, 1) != "6")
                     {
-                        lblIVersionT.Text = xmlCourseList2[i].CourseIVersion;
+                        lblIVersionT.Text = pageCourseList[i].CourseIVersion;
                     }
 
-                        Label lblCouresTime = new Label();
-                        lblCouresTime.Size = new Size(70, 15);
-                        lblCouresTime.Location = new Point(185, 86);
-                        lblCouresTime.ForeColor = Color.FromArgb(85, 85, 85);
-                        lblCouresTime.Text = "安装时间：";
+                        Label lblCourseTime = new Label();
+                        lblCourseTime.Size = new Size(70, 15);
+                        lblCourseTime.Location = new Point(185, 86);
+                        lblCourseTime.ForeColor = Color.FromArgb(85, 85, 85);
+                        lblCourseTime.Text = "安装时间：";
 
-                        Label lblCouresTimeT = new Label();
-                        lblCouresTimeT.Size = new Size(200, 15);
-                        lblCouresTimeT.Location = new Point(255, 86);
-                        lblCouresTimeT.Font = new Font("宋体", 9, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
-                        lblCouresTimeT.ForeColor = Color.FromArgb(85, 85, 85);
-                        lblCouresTimeT.Text = xmlCourseList2[i].CourseTime;
+                        Label lblCourseTimeT = new Label();
+                        lblCourseTimeT.Size = new Size(200, 15);
+                        lblCourseTimeT.Location = new Point(255, 86);
+                        lblCourseTimeT.Font = new Font("宋体", 9, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
+                        lblCourseTimeT.ForeColor = Color.FromArgb(85, 85, 85);
+                        lblCourseTimeT.Text = pageCourseList[i].CourseTime;
 
-                        Label lblCouresContent = new Label();
-                        lblCouresContent.Size = new Size(70, 15);
-                        lblCouresContent.Location = new Point(185, 108);
-                        lblCouresContent.ForeColor = Color.FromArgb(85, 85, 85);
-                        lblCouresContent.Text = "课程简介：";
+                        Label lblCourseContent = new Label();
+                        lblCourseContent.Size = new Size(70, 15);
+                        lblCourseContent.Location = new Point(185, 108);
+                        lblCourseContent.ForeColor = Color.FromArgb(85, 85, 85);
+                        lblCourseContent.Text = "课程简介：";
 
-                    string str = xmlCourseList2[i].CourseContent;
+                    string content = pageCourseList[i].CourseContent;
                     // Rough line count: 18 px per character over the text width. Each line is then
                     // given 12 px. With the designer width of 611, the text width is 411, so 100
                     // characters give 4 lines and 48 px. The 40 px FlowLayoutPanel scrolls when
                     // the label is taller.
-                    int size = (str.Length * 18) / (panelSel.Width - 200);
+                    int lineCount = (content.Length * 18) / (panelSel.Width - 200);
                     FlowLayoutPanel panel = new FlowLayoutPanel();
                     panel.AutoScroll = true;
                     panel.Location = new Point(185, 130);
                     panel.Size = new Size(panelSel.Width - 200, 40);
-                    Label lblCouresContentT = new Label();
-                    lblCouresContentT.Location = new Point(255, 108);
-                    lblCouresContentT.ForeColor = Color.FromArgb(153, 153, 153);
-                    lblCouresContentT.Size = new Size(panelSel.Width - 225, size * 12);
-                    lblCouresContentT.Text = str;
+                    Label lblCourseContentT = new Label();
+                    lblCourseContentT.Location = new Point(255, 108);
+                    lblCourseContentT.ForeColor = Color.FromArgb(153, 153, 153);
+                    lblCourseContentT.Size = new Size(panelSel.Width - 225, lineCount * 12);
+                    lblCourseContentT.Text = content;
 
                     Label lblOpen = new Label();
                     // Name carries the CourseID, so the click handlers can recover the course from
                     // the sender alone.
-                    lblOpen.Name = xmlCourseList2[i].CourseID;
+                    lblOpen.Name = pageCourseList[i].CourseID;
                     lblOpen.Size = new Size(80, 26);
                     lblOpen.Location = new Point(185, 180);
                     lblOpen.Image = Properties.Resources.openCourse;
@@ -405,7 +405,7 @@ namespace ZalneRia
 
                     // "删除" 
                     Label lblCancel = new Label();
-                    lblCancel.Name = xmlCourseList2[i].CourseID;
+                    lblCancel.Name = pageCourseList[i].CourseID;
                     lblCancel.Size = new Size(55, 26);
                     lblCancel.Location = new Point(280, 180);
                     lblCancel.Image = Properties.Resources.delBtn;
@@ -414,7 +414,7 @@ namespace ZalneRia
                     lblCancel.ForeColor = Color.FromArgb(231, 255, 236);
                     // Tag holds the confirmation text for labelCancel_Click subscribers; nothing
                     // in this class reads it.
-                    lblCancel.Tag = "确定要删除" + xmlCourseList2[i].CourseName + "·" + xmlCourseList2[i].CourseVersion + "吗？";
+                    lblCancel.Tag = "确定要删除" + pageCourseList[i].CourseName + "·" + pageCourseList[i].CourseVersion + "吗？";
                     lblCancel.Text = "删除";
                     lblCancel.MouseEnter += new EventHandler(lblCancel_MouseEnter);
                     lblCancel.MouseLeave += new EventHandler(lblCancel_MouseLeave);
@@ -422,7 +422,7 @@ namespace ZalneRia
 
                     // "在线学习"
                     Label lblActivation = new Label();
-                    lblActivation.Name = xmlCourseList2[i].CourseID;
+                    lblActivation.Name = pageCourseList[i].CourseID;
                     lblActivation.Size = new Size(80, 26);
                     lblActivation.Location = new Point(350, 180);
                     lblActivation.Image = Properties.Resources.delBtn;
@@ -437,28 +437,28 @@ namespace ZalneRia
 
                     // This runs after the fields were filled, so it overwrites those labels for
                     // IDs starting with "6".
-                    if (xmlCourseList2[i].CourseID.Substring(0, 1) == "6")
+                    if (pageCourseList[i].CourseID.Substring(0, 1) == "6")
                     {
-                        lblCouresName.Text = "产品名称：";
-                        lblCouresVersion.Text = "组    合：";
-                        lblCouresVersionT.Text = "三碟装+漫画";
+                        lblCourseName.Text = "产品名称：";
+                        lblCourseVersion.Text = "组    合：";
+                        lblCourseVersionT.Text = "三碟装+漫画";
                         lblIVersion.Text = "产品版本：";
                         lblIVersionT.Text = "";
-                        lblCouresContent.Text = "产品简介：";
+                        lblCourseContent.Text = "产品简介：";
                     }
                     #endregion
 
                     panelSel.Controls.Add(pb);
-                    panelSel.Controls.Add(lblCouresName);
-                    panelSel.Controls.Add(lblCouresNameT);
-                    panelSel.Controls.Add(lblCouresVersion);
-                    panelSel.Controls.Add(lblCouresVersionT);
+                    panelSel.Controls.Add(lblCourseName);
+                    panelSel.Controls.Add(lblCourseNameT);
+                    panelSel.Controls.Add(lblCourseVersion);
+                    panelSel.Controls.Add(lblCourseVersionT);
                     panelSel.Controls.Add(lblIVersion);
                     panelSel.Controls.Add(lblIVersionT);
-                    panelSel.Controls.Add(lblCouresTime);
-                    panelSel.Controls.Add(lblCouresTimeT);
-                    panelSel.Controls.Add(lblCouresContent);
-                    panel.Controls.Add(lblCouresContentT);
+                    panelSel.Controls.Add(lblCourseTime);
+                    panelSel.Controls.Add(lblCourseTimeT);
+                    panelSel.Controls.Add(lblCourseContent);
+                    panel.Controls.Add(lblCourseContentT);
                     panelSel.Controls.Add(panel);
                     panelSel.Controls.Add(lblOpen);
 
@@ -467,12 +467,12 @@ namespace ZalneRia
                     // occurrence, not just the first.
                     if (UserBottomControl.strs != null)
                     {
-                        string str2 = UserBottomControl.strs[0];
-                        if (str2 == xmlCourseList2[i].CourseID || str2.Replace("14", "12") == xmlCourseList2[i].CourseID || str2.Replace("14", "42") == xmlCourseList2[i].CourseID || str2.Replace("24", "22") == xmlCourseList2[i].CourseID || str2.Replace("24", "52") == xmlCourseList2[i].CourseID || str2.Replace("15", "12") == xmlCourseList2[i].CourseID || str2.Replace("15", "22") == xmlCourseList2[i].CourseID)
+                        string id = UserBottomControl.strs[0];
+                        if (id == pageCourseList[i].CourseID || id.Replace("14", "12") == pageCourseList[i].CourseID || id.Replace("14", "42") == pageCourseList[i].CourseID || id.Replace("24", "22") == pageCourseList[i].CourseID || id.Replace("24", "52") == pageCourseList[i].CourseID || id.Replace("15", "12") == pageCourseList[i].CourseID || id.Replace("15", "22") == pageCourseList[i].CourseID)
                         {
                             lblCancel.Enabled = false;
                         }
-                        if (str2.Replace("16", "12") == xmlCourseList2[i].CourseID || str2.Replace("16", "22") == xmlCourseList2[i].CourseID || str2.Replace("16", "32") == xmlCourseList2[i].CourseID)
+                        if (id.Replace("16", "12") == pageCourseList[i].CourseID || id.Replace("16", "22") == pageCourseList[i].CourseID || id.Replace("16", "32") == pageCourseList[i].CourseID)
                         {
                             lblCancel.Enabled = false;
                         }
@@ -513,14 +513,14 @@ namespace ZalneRia
 
         private void lblOpen_MouseEnter(object sender, EventArgs e)
         {
-            Label lnl = (Label)sender;
-            lnl.Image = Properties.Resources.openCourse_on;
+            Label lbl = (Label)sender;
+            lbl.Image = Properties.Resources.openCourse_on;
         }
 
         private void lblOpen_MouseLeave(object sender, EventArgs e)
         {
-            Label lnl = (Label)sender;
-            lnl.Image = Properties.Resources.openCourse;
+            Label lbl = (Label)sender;
+            lbl.Image = Properties.Resources.openCourse;
         }
 
         private void lblOpen_Click(object sender, MouseEventArgs e)
@@ -530,44 +530,44 @@ namespace ZalneRia
                 // A full collection runs before Play2 is handed the course.
                 GC.Collect();
                 GC.WaitForPendingFinalizers();
-                Label lnl = (Label)sender;
+                Label lbl = (Label)sender;
                 // Name was set to the CourseID when the entry was built.
-                formPage.Play2(lnl.Name);
+                formPage.Play2(lbl.Name);
             }
         }
 
         private void lblActivation_MouseEnter(object sender, EventArgs e)
         {
-            Label lnl = (Label)sender;
-            lnl.Image = Properties.Resources.delBtn_on;
+            Label lbl = (Label)sender;
+            lbl.Image = Properties.Resources.delBtn_on;
         }
 
         private void lblActivation_MouseLeave(object sender, EventArgs e)
         {
-            Label lnl = (Label)sender;
-            lnl.Image = Properties.Resources.delBtn;
+            Label lbl = (Label)sender;
+            lbl.Image = Properties.Resources.delBtn;
         }
 
         private void lblActivation_Click(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
             {
-                Label lnl = (Label)sender;
-                CourseModel cm = CourseBLL.GetCourseByID(lnl.Name);
+                Label lbl = (Label)sender;
+                CourseModel cm = CourseBLL.GetCourseByID(lbl.Name);
                 formPage.WebPlay(cm);
             }
         }
 
         private void lblUpdate_MouseEnter(object sender, EventArgs e)
         {
-            Label lnl = (Label)sender;
-            lnl.Image = Properties.Resources.delBtn_on;
+            Label lbl = (Label)sender;
+            lbl.Image = Properties.Resources.delBtn_on;
         }
 
         private void lblUpdate_MouseLeave(object sender, EventArgs e)
         {
-            Label lnl = (Label)sender;
-            lnl.Image = Properties.Resources.delBtn;
+            Label lbl = (Label)sender;
+            lbl.Image = Properties.Resources.delBtn;
         }
 
         /// <summary>
@@ -591,14 +591,14 @@ namespace ZalneRia
 
         private void lblCancel_MouseEnter(object sender, EventArgs e)
         {
-            Label lnl = (Label)sender;
-            lnl.Image = Properties.Resources.delBtn_on;
+            Label lbl = (Label)sender;
+            lbl.Image = Properties.Resources.delBtn_on;
         }
 
         private void lblCancel_MouseLeave(object sender, EventArgs e)
         {
-            Label lnl = (Label)sender;
-            lnl.Image = Properties.Resources.delBtn;
+            Label lbl = (Label)sender;
+            lbl.Image = Properties.Resources.delBtn;
         }
 
         /// <summary>
@@ -669,7 +669,7 @@ namespace ZalneRia
             {
                 // Non-numeric or empty text throws here. That case, and any number outside
                 // 1..PageCount, falls back to page 1.
-                PageIndex = Convert.ToInt32(txtN.Text.ToString());
+                PageIndex = Convert.ToInt32(txtN.Text);
                 if (PageIndex > 0 && PageIndex <= PageCount)
                 {
                     SetCourseList(PageIndex, PageSize);
@@ -693,7 +693,7 @@ namespace ZalneRia
             // The page number is read from the link's own text, which SetCourseList keeps numeric
             // for lbl1..lbl6.
             lnk.Enabled = false;
-            PageIndex = Convert.ToInt32(lnk.Text.ToString());
+            PageIndex = Convert.ToInt32(lnk.Text);
             // A number beyond PageCount changes PageIndex but redraws nothing.
             if (PageIndex <= PageCount)
             {
@@ -712,7 +712,7 @@ namespace ZalneRia
             }
             else
             {
-                PageIndex = Convert.ToInt32(lblN.Text.ToString());
+                PageIndex = Convert.ToInt32(lblN.Text);
                 SetCourseList(PageIndex, PageSize);
             }
         }
