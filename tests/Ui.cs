@@ -94,12 +94,13 @@ namespace ZalneRia.Tests
             return seen;
         }
 
-        /// <summary>Answers a FormMessage with its first button and returns its text.</summary>
+        /// <summary>Answers a FormMessage with its first button.</summary>
         public static void Ok(Form f)
         {
             Click(Find<Label>(f, "lblOK"));
         }
 
+        /// <summary>The text a FormMessage shows.</summary>
         public static string Text(Form f)
         {
             return Find<Label>(f, "lblText").Text;
