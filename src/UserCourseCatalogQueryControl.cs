@@ -95,7 +95,7 @@ namespace ZalneRia
 
         /// <summary>
         /// Stops the embedded browser from opening its own window. The target is read from
-        /// StatusText, the link text shown there.
+        /// StatusText, the address of the link under the cursor.
         /// </summary>
         private void webCourse_NewWindow(object sender, CancelEventArgs e)
         {

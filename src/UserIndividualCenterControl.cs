@@ -147,7 +147,7 @@ namespace ZalneRia
                             userStudyNotesEdit.Dispose();
                         }
                         // The note id comes from the static NotesID on the edit control, so it
-                        // must be set before studyType becomes 2.
+                        // must be set before this runs.
                         userStudyNotesEdit = new UserStudyNotesEditControl(panelCenter.Width, panelCenter.Height, UserStudyNotesEditControl.NotesID);
                         panelCenter.Controls.Add(userStudyNotesEdit);
                     }
